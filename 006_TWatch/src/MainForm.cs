@@ -71,9 +71,18 @@ namespace T_Watch
         private List<int> m_Env = new List<int>();
         private List<int> m_Rea = new List<int>();
         private List<string> reCord = new List<string>();
+        public delegate void delegateGetMsg(byte[] msg);
+
         public MainForm()
         {
             this.InitializeComponent();
+            // Mono never raises DataReceived, so there a timer polls the port and calls the same
+            // handler while bytes are waiting. Nothing changes on Windows.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Timer poll = new Timer(this.components) { Interval = 20, Enabled = true };
+                poll.Tick += (s, e) => { if (this.serialPort.IsOpen && this.serialPort.BytesToRead > 0) this.serialPort_DataReceived(this.serialPort, null); };
+            }
         }
 
         private void btn_RefreshPort_Click(object sender, EventArgs e)

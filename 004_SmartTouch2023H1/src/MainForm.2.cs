@@ -44,6 +44,7 @@ namespace Smart_Touch_2023_H1
             None
         }
 
+#if SECOND_COPY // 005 holds the built copy of these members
         #region 方法
         #region TimerNew
         private void TimerNew_Tick(object sender, EventArgs e)
@@ -994,5 +995,6 @@ namespace Smart_Touch_2023_H1
         }
         #endregion
         #endregion
+#endif
     }
 }

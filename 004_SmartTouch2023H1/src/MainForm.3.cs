@@ -624,6 +624,7 @@ namespace Smart_Touch_2023_H1
             PMS160B_KeyConst(e, e);
         }
 
+#if SECOND_COPY // 005 holds the built copy of these members
         private void dataGridView_160B_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
             // The counter is never taken below zero, even if more rows are deleted than were
@@ -855,5 +856,6 @@ namespace Smart_Touch_2023_H1
                 }
             }
         }
+#endif
     }
 }

@@ -857,7 +857,7 @@ namespace Smart_Touch_2023_H1
 					//  Const_Touch_VRef
 					this.HeadTouchVrefIndex = Convert.ToInt16(parameter1[1]) + this.TouchVrefShift;
 				}
-				else if (value[0].ToLower() == ("Const_Touch_Discharge".ToLower()))
+				else if (parameter1[0].ToLower() == ("Const_Touch_Discharge".ToLower()))
 				{
 					//  Const_Touch_Discharge_number
 					this.HeadTouchDischargeIndex = Convert.ToInt16(parameter1[1]) + this.TouchDischargetoShift;

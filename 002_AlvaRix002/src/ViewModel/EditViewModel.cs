@@ -126,10 +126,10 @@ namespace AlvaRix_002.ViewModel
 		{
 			// Both option lists are filled with the same two entries in the same order, so one
 			// index means the same choice in either list.
-			this.ListModify.Add("开");
-			this.ListModify.Add("关");
-			this.ListWake.Add("开");
-			this.ListWake.Add("关");
+			this.ListModify.Add("打开");
+			this.ListModify.Add("关闭");
+			this.ListWake.Add("打开");
+			this.ListWake.Add("关闭");
 			// The command must exist before its execute and can-execute delegates are assigned.
 			this.ConfirmCommand = new CommandBase();
 			this.ConfirmCommand.DoExecute = new Action<object>(this.ConfirmFunction);
@@ -143,17 +143,21 @@ namespace AlvaRix_002.ViewModel
 		// (set) Token: 0x060001BA RID: 442 RVA: 0x000186E6 File Offset: 0x000168E6
 		public CommandBase ConfirmCommand { get; set; }
 
+		// Raised on confirm with the edited touch key; EditForm hands it on through SendMsgEvent.
+		public event delegateSendMsg SendMsg;
+
 		// Token: 0x060001BB RID: 443 RVA: 0x000186F0 File Offset: 0x000168F0
 		private void ConfirmFunction(object obj)
 		{
 			TK_Item tk_Item = new TK_Item();
-			// The Id is always 10 whatever was edited; the other fields are copied as they stand,
-			// so any never set stay null.
-			tk_Item.Id = 10;
+			// The Id is taken from the pin label as AddPinFunction does, so the edited item
+			// replaces the row it came from; the other fields are copied as they stand.
+			tk_Item.Id = Convert.ToInt32(this.EditPin.Substring(2, this.EditPin.IndexOf(' ') - 2));
 			tk_Item.Pin = this.EditPin;
 			tk_Item.Modify = this.EditModify;
 			tk_Item.Sen = this.EditSen;
 			tk_Item.Wake = this.EditWake;
+			this.SendMsg?.Invoke(tk_Item);
 		}
 	}
 }

@@ -447,10 +447,10 @@ namespace AlvaRix_002.ViewModel
         private void IDE_Show(string Msg)
         {
             // The title, the stored IDE version and the IDE path are updated together. The path is
-            // built from the value read back from the config.
+            // built from the value read back from the config, in the folder FrmIDE lists.
             MainTitle = AlvaRixVersion + " -【" + Msg + "】";
             iniConfig.SetIdeVersion(Msg);
-            IDE_Path = "C:\\PADAUK_Tool\\" + iniConfig.GetIdeVersion() + "\\FPPA IDE.exe";
+            IDE_Path = "C:\\SYLEDEX_Tool\\" + iniConfig.GetIdeVersion() + "\\FPPA IDE.exe";
         }
 
         /// <summary>

@@ -45,8 +45,10 @@ namespace AlvaRix_002.ViewModel
                     new_lib_h_file = ProjectPath + "\\" + ProjectName + "\\Head\\PT_Lib_2407.h";
                     new_lib_srt_file = ProjectPath + "\\" + ProjectName + "\\Library\\2407.SRT";
                 }
-                else if (SetChip == "PMS164")
+                else if (SetChip == "PMS164" || SetChip == "MCU39X" || SetChip == "XDM2801" || SetChip == "XDT0164")
                 {
+                    // MCU39X, XDM2801 and XDT0164 use the PMS164 library; their PRE files include
+                    // PT_Lib_2031.h.
                     lib_srt_file = Source_String + "\\2031.SRT";
                     new_lib_h_file = ProjectPath + "\\" + ProjectName + "\\Head\\PT_Lib_2031.h";
                     new_lib_srt_file = ProjectPath + "\\" + ProjectName + "\\Library\\2031.SRT";

@@ -46,7 +46,7 @@ namespace AlvaRix_002.ViewModel
                  + "\tPAC\t\t=\t" + Reg_PAC + ";\t//1:输出   0:输入\r\n"
                  + "\tPAPH\t=\t" + Reg_PAPH + ";\t//1:加上拉 0:不加上拉\r\n"
                 );
-                if (this.SetChip != "PMS164" || this.SetChip != "PFC161")
+                if (this.SetChip != "PMS164" && this.SetChip != "PFC161")
                 {
                     sBcontent.Append("\tPAPL\t=\t" + Reg_PAPL + ";\t//1:加下拉 0:不加下拉\r\n");
                 }

@@ -466,5 +466,114 @@ namespace AlvaRix_002.ViewModel
                     break;
             }
         }
+
+        //根据使用的pin，设置数字输入使能寄存器
+        private void PADIER_PBDIER_PCDIER_PDDIER_RegSet(string pin)
+        {
+            // Same index layout as the other setters; a name that is not PA0..PD7 leaves all DIER
+            // strings unchanged.
+            switch (pin)
+            {
+                case "PA0":
+                    Reg_PADIER = Reg_PADIER.Remove(10, 1).Insert(10, "1");
+                    break;
+                case "PA1":
+                    Reg_PADIER = Reg_PADIER.Remove(9, 1).Insert(9, "1");
+                    break;
+                case "PA2":
+                    Reg_PADIER = Reg_PADIER.Remove(8, 1).Insert(8, "1");
+                    break;
+                case "PA3":
+                    Reg_PADIER = Reg_PADIER.Remove(7, 1).Insert(7, "1");
+                    break;
+                case "PA4":
+                    Reg_PADIER = Reg_PADIER.Remove(5, 1).Insert(5, "1");
+                    break;
+                case "PA5":
+                    Reg_PADIER = Reg_PADIER.Remove(4, 1).Insert(4, "1");
+                    break;
+                case "PA6":
+                    Reg_PADIER = Reg_PADIER.Remove(3, 1).Insert(3, "1");
+                    break;
+                case "PA7":
+                    Reg_PADIER = Reg_PADIER.Remove(2, 1).Insert(2, "1");
+                    break;
+
+                case "PB0":
+                    Reg_PBDIER = Reg_PBDIER.Remove(10, 1).Insert(10, "1");
+                    break;
+                case "PB1":
+                    Reg_PBDIER = Reg_PBDIER.Remove(9, 1).Insert(9, "1");
+                    break;
+                case "PB2":
+                    Reg_PBDIER = Reg_PBDIER.Remove(8, 1).Insert(8, "1");
+                    break;
+                case "PB3":
+                    Reg_PBDIER = Reg_PBDIER.Remove(7, 1).Insert(7, "1");
+                    break;
+                case "PB4":
+                    Reg_PBDIER = Reg_PBDIER.Remove(5, 1).Insert(5, "1");
+                    break;
+                case "PB5":
+                    Reg_PBDIER = Reg_PBDIER.Remove(4, 1).Insert(4, "1");
+                    break;
+                case "PB6":
+                    Reg_PBDIER = Reg_PBDIER.Remove(3, 1).Insert(3, "1");
+                    break;
+                case "PB7":
+                    Reg_PBDIER = Reg_PBDIER.Remove(2, 1).Insert(2, "1");
+                    break;
+
+                case "PC0":
+                    Reg_PCDIER = Reg_PCDIER.Remove(10, 1).Insert(10, "1");
+                    break;
+                case "PC1":
+                    Reg_PCDIER = Reg_PCDIER.Remove(9, 1).Insert(9, "1");
+                    break;
+                case "PC2":
+                    Reg_PCDIER = Reg_PCDIER.Remove(8, 1).Insert(8, "1");
+                    break;
+                case "PC3":
+                    Reg_PCDIER = Reg_PCDIER.Remove(7, 1).Insert(7, "1");
+                    break;
+                case "PC4":
+                    Reg_PCDIER = Reg_PCDIER.Remove(5, 1).Insert(5, "1");
+                    break;
+                case "PC5":
+                    Reg_PCDIER = Reg_PCDIER.Remove(4, 1).Insert(4, "1");
+                    break;
+                case "PC6":
+                    Reg_PCDIER = Reg_PCDIER.Remove(3, 1).Insert(3, "1");
+                    break;
+                case "PC7":
+                    Reg_PCDIER = Reg_PCDIER.Remove(2, 1).Insert(2, "1");
+                    break;
+
+                case "PD0":
+                    Reg_PDDIER = Reg_PDDIER.Remove(10, 1).Insert(10, "1");
+                    break;
+                case "PD1":
+                    Reg_PDDIER = Reg_PDDIER.Remove(9, 1).Insert(9, "1");
+                    break;
+                case "PD2":
+                    Reg_PDDIER = Reg_PDDIER.Remove(8, 1).Insert(8, "1");
+                    break;
+                case "PD3":
+                    Reg_PDDIER = Reg_PDDIER.Remove(7, 1).Insert(7, "1");
+                    break;
+                case "PD4":
+                    Reg_PDDIER = Reg_PDDIER.Remove(5, 1).Insert(5, "1");
+                    break;
+                case "PD5":
+                    Reg_PDDIER = Reg_PDDIER.Remove(4, 1).Insert(4, "1");
+                    break;
+                case "PD6":
+                    Reg_PDDIER = Reg_PDDIER.Remove(3, 1).Insert(3, "1");
+                    break;
+                case "PD7":
+                    Reg_PDDIER = Reg_PDDIER.Remove(2, 1).Insert(2, "1");
+                    break;
+            }
+        }
     }
 }

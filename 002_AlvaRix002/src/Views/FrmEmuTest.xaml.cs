@@ -62,7 +62,7 @@ namespace AlvaRix_002.Views
 
 
             //2. IDE路径
-            idePath = @"C:\PADAUK_Tool\" + iniConfig.GetIdeVersion() + @"\FPPA IDE.exe";
+            idePath = @"C:\SYLEDEX_Tool\" + iniConfig.GetIdeVersion() + @"\FPPA IDE.exe";
         }
 
         /// <summary>
@@ -131,12 +131,9 @@ namespace AlvaRix_002.Views
 
         private void rb_TWatch_View_Checked(object sender, RoutedEventArgs e)
         {
-            // TK7 is only disabled when it was checked at the moment TWatch view was chosen.
-            if (ck_TestPin7.IsChecked == true)
-            {
-                ck_TestPin7.IsChecked = false;
-                ck_TestPin7.IsEnabled = false;
-            }
+            // TK7 (PA0) carries the UART in TWatch view, so it is unchecked and disabled.
+            ck_TestPin7.IsChecked = false;
+            ck_TestPin7.IsEnabled = false;
         }
 
 
@@ -222,19 +219,19 @@ namespace AlvaRix_002.Views
                 FileInfo fileInfo1 = new FileInfo(new_extern_h_file);
                 // File.Copy keeps the source's write time, so the copies are re-stamped here to
                 // look newly generated.
-                fileInfo1.LastWriteTimeUtc = DateTime.Now;
+                fileInfo1.LastWriteTimeUtc = DateTime.UtcNow;
 
                 File.Copy(uart_srt_file, new_uart_srt_file, true);
                 FileInfo fileInfo2 = new FileInfo(new_uart_srt_file);
-                fileInfo2.LastWriteTimeUtc = DateTime.Now;
+                fileInfo2.LastWriteTimeUtc = DateTime.UtcNow;
 
                 File.Copy(xdt_lib_srt_file, new_xdt_lib_srt_file, true);
                 FileInfo fileInfo3 = new FileInfo(new_xdt_lib_srt_file);
-                fileInfo3.LastWriteTimeUtc = DateTime.Now;
+                fileInfo3.LastWriteTimeUtc = DateTime.UtcNow;
 
                 File.Copy(pre_file, new_pre_file, true);
                 FileInfo fileInfo4 = new FileInfo(new_pre_file);
-                fileInfo4.LastWriteTimeUtc = DateTime.Now;
+                fileInfo4.LastWriteTimeUtc = DateTime.UtcNow;
 
                 // The remaining files are generated from the form's current state rather than
                 // copied as they are.

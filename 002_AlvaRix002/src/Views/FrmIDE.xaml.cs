@@ -11,7 +11,7 @@ using System.Windows.Markup;
 namespace AlvaRix_002.Views
 {
 	// Token: 0x02000036 RID: 54
-	public class FrmIDE : Window, IComponentConnector
+	public partial class FrmIDE : Window
 	{
 		public Action<string> SetIDE;
 
@@ -20,15 +20,6 @@ namespace AlvaRix_002.Views
 
 		// Token: 0x04000176 RID: 374
 		private string ide_version;
-
-		// Token: 0x04000174 RID: 372
-		internal ListBox List_IDE;
-
-		// Token: 0x04000173 RID: 371
-		internal Button btn_Select;
-
-		// Token: 0x04000177 RID: 375
-		private bool _contentLoaded;
 
 		// Token: 0x06000248 RID: 584 RVA: 0x0001C580 File Offset: 0x0001A780
 		public FrmIDE()
@@ -82,41 +73,6 @@ namespace AlvaRix_002.Views
 			if (flag)
 			{
 				this.ide_version = this.List_IDE.SelectedItem.ToString();
-			}
-		}
-
-		// Token: 0x0600024D RID: 589 RVA: 0x0001C7A4 File Offset: 0x0001A9A4
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[DebuggerNonUserCode]
-		public void InitializeComponent()
-		{
-			bool contentLoaded = this._contentLoaded;
-			if (!contentLoaded)
-			{
-				this._contentLoaded = true;
-				Uri resourceLocator = new Uri("/AlvaRix_002;component/views/frmide.xaml", UriKind.Relative);
-				Application.LoadComponent(this, resourceLocator);
-			}
-		}
-
-		[DebuggerNonUserCode]
-		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		void IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-			case 1:
-				this.List_IDE = (ListBox)target;
-				this.List_IDE.SelectionChanged += this.List_IDE_SelectionChanged;
-				return;
-			case 2:
-				this.btn_Select = (Button)target;
-				this.btn_Select.Click += this.btn_Select_Click;
-				return;
-			default:
-				this._contentLoaded = true;
-				return;
 			}
 		}
 	}

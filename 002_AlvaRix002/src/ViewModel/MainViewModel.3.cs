@@ -8,9 +8,9 @@ namespace AlvaRix_002.ViewModel
     {
         /// <summary>
         /// Reads every setting of a saved project from the settings file at path into the view
-        /// model and ArgumentList. It runs top to bottom with no rollback. If any step throws, the values already assigned
-        /// stay in place, the rest keep their previous values, and only the exception message is
-        /// shown.
+        /// model and ArgumentList. It runs top to bottom with no rollback. If any step throws, the
+        /// values already assigned stay in place, the rest keep their previous values, and only the
+        /// exception message is shown.
         /// </summary>
         private void GetParameters(string path)
         {

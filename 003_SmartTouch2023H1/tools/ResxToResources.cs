@@ -1,8 +1,8 @@
 // Build helper, run once by hand under Mono when MainForm.resx changes (Mono's own resource writer
 // cannot serialize an ImageListStreamer):
 //   mcs ResxToResources.cs -r:System.Windows.Forms -r:System.Drawing
-//   mono ResxToResources.exe imagelist N          prints an ImageListStreamer of N blank 32x32
-//                                                 images, base64, for a resx ImageStream entry
+//   mono ResxToResources.exe imagelist N          prints an ImageListStreamer of N blank (white)
+//                                                 32x32 images, base64, for a resx ImageStream entry
 //   mono ResxToResources.exe in.resx out.resources
 // Binary entries of the resx are copied as they are; the others are written as the resx types them.
 using System;
@@ -23,7 +23,12 @@ class ResxToResources
 		{
 			ImageList list = new ImageList { ImageSize = new Size(32, 32), ColorDepth = ColorDepth.Depth32Bit };
 			Image[] images = new Image[int.Parse(args[1])];
-			for (int i = 0; i < images.Length; i++) list.Images.Add(images[i] = new Bitmap(32, 32));
+			for (int i = 0; i < images.Length; i++)
+			{
+				Bitmap blank = new Bitmap(32, 32);
+				using (Graphics g = Graphics.FromImage(blank)) g.Clear(Color.White);
+				list.Images.Add(images[i] = blank);
+			}
 			ImageListStreamer streamer = list.ImageStream;
 			// Mono's streamer, taken from a list, lacks the size and images its writer reads.
 			BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -60,9 +60,14 @@ namespace Smart_Touch_2023_H1
                                 tabPage_Set1.Parent = TabControl1;
                                 int i = TabControl1.TabPages.IndexOf(tabPage_Set1);
                                 int j = TabControl1.TabPages.IndexOf(tabPage_Set2);
+                                // Mono's TabPages[index] setter loses pages: there the same swap goes through SwapTabPages.
+                                if (Type.GetType("Mono.Runtime") != null) SwapTabPages(i, j);
+                                else
+                                {
                                 var temp = TabControl1.TabPages[j];
                                 TabControl1.TabPages[j] = TabControl1.TabPages[i];
                                 TabControl1.TabPages[i] = temp;
+                                }
                                 tabPage_Set2.Parent = null;
                             }
                             // Rows and the test counter are cleared only when the chip type
@@ -111,9 +116,14 @@ namespace Smart_Touch_2023_H1
                                             tabPage_Set2.Parent = TabControl1;
                                             int i = TabControl1.TabPages.IndexOf(tabPage_Set1);
                                             int j = TabControl1.TabPages.IndexOf(tabPage_Set2);
+                                            // Mono's TabPages[index] setter loses pages: there the same swap goes through SwapTabPages.
+                                            if (Type.GetType("Mono.Runtime") != null) SwapTabPages(i, j);
+                                            else
+                                            {
                                             var temp = TabControl1.TabPages[i];
                                             TabControl1.TabPages[i] = TabControl1.TabPages[j];
                                             TabControl1.TabPages[j] = temp;
+                                            }
                                             tabPage_Set1.Parent = null;
                                             comboBox_TCH.SelectedIndex = 0;
                                             comboBox_Bits.SelectedIndex = 0;

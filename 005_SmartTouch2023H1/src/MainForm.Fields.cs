@@ -86,6 +86,33 @@ namespace Smart_Touch_2023_H1
 			HeadTouchIO = new List<string>();
 			InitializeComponent();
 			pageTxt = TabControl1.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+			// The PMS160B page is shown in place of the settings page once a PMS160B is connected.
+			tabPage_Set2.Parent = null;
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				// Mono never raises SerialPort.DataReceived nor ComboBox.MouseClick: a poll hands
+				// received bytes to the port's handler, and the combo boxes' Click their MouseClick one.
+				System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer(components) { Interval = 5, Enabled = true };
+				poll.Tick += (s, e) => { if (SerialPort1.IsOpen && SerialPort1.BytesToRead > 0) SerialPort1_DataReceived(SerialPort1, null); };
+				CbB_Uart_Port.Click += (s, e) => CbB_Uart_Port_MouseClick(s, null);
+				comboBox_TCH.Click += (s, e) => comboBox_TCH_MouseClick(s, null);
+			}
+		}
+
+		/// <summary>
+		/// Swaps two tab pages without the TabPages[index] setter, which loses pages under Mono. The
+		/// selected index stays, as with the setter, and its page is shown.
+		/// </summary>
+		private void SwapTabPages(int i, int j)
+		{
+			int selected = TabControl1.SelectedIndex, lo = Math.Min(i, j), hi = Math.Max(i, j);
+			TabPage first = TabControl1.TabPages[lo], second = TabControl1.TabPages[hi];
+			TabControl1.TabPages.Remove(second);
+			TabControl1.TabPages.Remove(first);
+			TabControl1.TabPages.Insert(lo, second);
+			TabControl1.TabPages.Insert(hi, first);
+			TabControl1.SelectedIndex = selected;
+			((Control)TabControl1.SelectedTab).Visible = true;
 		}
 	}
 }

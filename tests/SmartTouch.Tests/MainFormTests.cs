@@ -23,7 +23,7 @@ namespace SmartTouch.Tests
 				f.Show();
 				Application.DoEvents();
 
-				Assert.Equal(new[] { "tabPage_Set1", "tabPage_Draw", "tabPage_DataView", "tabPage_Set2" },
+				Assert.Equal(new[] { "tabPage_Set1", "tabPage_Draw", "tabPage_DataView" },
 					Get<TabControl>(f, "TabControl1").TabPages.Cast<TabPage>().Select(p => p.Name));
 				Assert.Equal("Start test", Get<Button>(f, "BT_Test").Text);
 				Assert.Contains("115200", Get<ComboBox>(f, "CbB_BaudRate").Items.Cast<string>());

@@ -1,5 +1,5 @@
 using AlvaRix.Common;
-using AlvaRix.TouchSliderSample.SldChipView;
+using AlvaRix.TouchStandardSample;
 using AlvaRix.TouchSliderSample.ViewModel;
 using System;
 using System.Windows;

@@ -12,22 +12,32 @@ using Microsoft.Win32;
 
 namespace AlvaRix.ViewModel
 {
-    public class MainViewModel : NotifyBase
+    public partial class MainViewModel : NotifyBase
     {
-        //参数列表
-        public ArgumentList ArgumentList { get; set; }
-
         /// <summary>
         /// 芯片型号
         /// </summary>
-        public string SetChip { get; set; }
+        public string SetChip
+        {
+            get { return _setChip; }
+            set { _setChip = value; DoNotify("SetChip"); }
+        }
 
-        public string SetPack { get; set; }
+        public string SetPack
+        {
+            get { return _setPack; }
+            set { _setPack = value; DoNotify("SetPack"); }
+        }
 
         /// <summary>
         /// Touch引脚信息
         /// </summary>
-        public ObservableCollection<TouchPinItem> TouchPinItemList { get; set; }
+        private ObservableCollection<TouchPinItem> _touchPinItemList;
+        public ObservableCollection<TouchPinItem> TouchPinItemList
+        {
+            get { return _touchPinItemList; }
+            set { _touchPinItemList = value; DoNotify("TouchPinItemList"); }
+        }
 
         //制作使用库文件
         private void Create_lib_h_file_En_pms160(string file)

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Input;
-using System.Windows.Interactivity;
 
 namespace AlvaRix.ViewModel
 {

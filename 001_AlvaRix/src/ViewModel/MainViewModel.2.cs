@@ -5,21 +5,8 @@ using AlvaRix.Model;
 
 namespace AlvaRix.ViewModel
 {
-    public class MainViewModel : NotifyBase
+    public partial class MainViewModel : NotifyBase
     {
-        /// <summary>
-        /// The generator reads SetWakeTWatchPin, SetEMI, SetCsPin, SetMultiPro and HaveMultiPro
-        /// from this object. It must be non-null before a file is written, or the first access
-        /// throws.
-        /// </summary>
-        public AlvaRix.Model.ArgumentList ArgumentList { get; set; }
-
-        /// <summary>
-        /// The chip name is matched by exact, case-sensitive string comparison against the names
-        /// handled in the file generator.
-        /// </summary>
-        public string SetChip { get; set; }
-
         //產生標頭檔
         private void Create_pre_file(string outputFile)
         {

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using AlvaRix.Common;
 using AlvaRix.Model;
-using AlvaRix.Properties;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -9,7 +9,6 @@ using System.Text;
 using AlvaRix.Model;
 using AlvaRix.View;
 using System.Linq;
-using System.Windows.Interactivity;
 using AlvaRix.Common;
 using System.Diagnostics;
 using Newtonsoft.Json;

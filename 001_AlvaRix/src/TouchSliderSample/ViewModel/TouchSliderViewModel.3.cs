@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using AlvaRix.Common;
-using AlvaRix.HmiGenerator.Util;
 using AlvaRix.TouchSliderSample.Model;
 using System;
 using System.Collections.Generic;

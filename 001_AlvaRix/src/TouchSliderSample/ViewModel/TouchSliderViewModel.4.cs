@@ -10,8 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using AlvaRix.Common;
 using AlvaRix.TouchSliderSample.Model;
-using AlvaRix.WrappedControl;
-using AlvaRix.WrappedControl.TreeControl;
 
 namespace AlvaRix.TouchSliderSample.ViewModel
 {

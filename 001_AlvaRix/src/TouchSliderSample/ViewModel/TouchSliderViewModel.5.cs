@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using System.Windows.Interop;
 using System.Text;
 using System.IO.Ports;
-using AlvaRix.TouchSliderSample.View;
 using System.Windows;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using AlvaRix.Common;
 using AlvaRix.TouchSliderSample.Model;
-using AlvaRix.TouchSliderSample.Window;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

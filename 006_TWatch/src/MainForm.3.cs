@@ -686,6 +686,7 @@ namespace T_Watch
                         {
                             saveData = false;
                             btn_SaveData.Text = "保存数据";
+                            btn_SaveData.BackColor = Color.FromArgb(225, 225, 225);
                         }
                         btn_SaveData.Enabled = false;
                         // The progress counters are reset before the new thread starts, because
@@ -804,6 +805,10 @@ namespace T_Watch
                     }
                 }
             }
+            catch (ThreadAbortException)
+            {
+                // Cancelled by btn_ImportData, which has already restored the controls.
+            }
             catch
             {
                 // Any exception ends the import, and the controls are re-enabled through Invoke
@@ -881,9 +886,9 @@ namespace T_Watch
 
         private void cb_Speed_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Replay delay per line in ms: index 0 → 200, 1 → 150, 2 → 100, 3 → 50. Any other
-            // index, including -1 for no selection, gives 25.
-            this.interval = cb_Speed.SelectedIndex == 0 ? 200 : cb_Speed.SelectedIndex==1?150: cb_Speed.SelectedIndex == 2 ? 100 : cb_Speed.SelectedIndex == 3 ? 50 : 25; ;
+            // Replay delay per line in ms, 100 at 1.0x: index 0 → 400, 1 → 200, 2 → 100, 3 → 67. Any
+            // other index, including -1 for no selection, gives 50.
+            this.interval = cb_Speed.SelectedIndex == 0 ? 400 : cb_Speed.SelectedIndex==1?200: cb_Speed.SelectedIndex == 2 ? 100 : cb_Speed.SelectedIndex == 3 ? 67 : 50; ;
         }
 
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)

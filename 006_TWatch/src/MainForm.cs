@@ -82,6 +82,7 @@ namespace T_Watch
             {
                 Timer poll = new Timer(this.components) { Interval = 20, Enabled = true };
                 poll.Tick += (s, e) => { if (this.serialPort.IsOpen && this.serialPort.BytesToRead > 0) this.serialPort_DataReceived(this.serialPort, null); };
+                this.Disposed += (s, e) => poll.Dispose();
             }
         }
 
@@ -269,10 +270,10 @@ namespace T_Watch
             if (box.Checked)
             {
                 // A channel with no key chosen cannot be plotted; unchecking here re-enters the
-                // handler through the else branch, so c_number and flag stay consistent only
-                // because that branch runs.
+                // handler, which steps c_number back, so it is counted first.
                 if (this.sign[tag] == Key.Nul)
                 {
+                    this.c_number++;
                     box.Checked = false;
                 }
                 else

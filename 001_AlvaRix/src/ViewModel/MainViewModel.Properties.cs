@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using AlvaRix.Common;
@@ -32,6 +33,85 @@ namespace AlvaRix.ViewModel
         private ObservableCollection<string> _chipList = new ObservableCollection<string>();
         private ObservableCollection<string> _applicationList = new ObservableCollection<string>();
         private List<string> _localIdeList = new List<string>();
+
+        public MainViewModel()
+        {
+            GeneratorProgramCommand = NewCommand(GeneratorProgramFunction);
+            SelectChipCommand = NewCommand(SelectChipFunction);
+            SelectPackCommand = NewCommand(SelectPackFunction);
+            SelectApplicationCommand = NewCommand(SelectApplicationFunction);
+            OpenMultiProCommand = NewCommand(OpenMultiProFunction);
+            OpenSliderCommand = NewCommand(OpenSliderFunction);
+            OpenTWatchCommand = NewCommand(OpenTWatchFunction);
+            SelectTWatchPinCommand = NewCommand(SelectTWatchPinFunction);
+            SelectIdeCommand = NewCommand(SelectIdeFunction);
+            EnableIdeCommand = NewCommand(EnableIdeFunction);
+            SelectGeneralCommand = NewCommand(SelectGeneralFunction);
+            SelectSenTypeCommand = NewCommand(SelectSenTypeFunction);
+            SelectCsPinCommand = NewCommand(SelectCsPinFunction);
+            ShowPackageCommand = NewCommand(ShowPackageFunction);
+            OnBoardDebugCommand = NewCommand(OnBoardDebugFunction);
+            TWatchWakeCommand = NewCommand(TWatchWakeFunction);
+            SelectTouchPinCommand = NewCommand(SelectTouchPinFunction);
+            SelectAllCommand = NewCommand(SelectAllFunction);
+            AddTouchPinCommand = NewCommand(AddTouchPinFunction);
+            DelTouchPinCommand = NewCommand(DelTouchPinFunction);
+            AddIoWakeCommand = NewCommand(AddIoWakeFunction);
+            AddSliderPinCommand = NewCommand(AddSliderPinFunction);
+            SelectSliderPinCommand = NewCommand(SelectSliderPinFunction);
+            EnableEnvFixCommand = NewCommand(EnableEnvFixFunction);
+            EnableNoiseStrategyCommand = NewCommand(EnableNoiseStrategyFunction);
+            OpenNoiseRef1Command = NewCommand(OpenNoiseRef1Function);
+            OpenNoiseRef2Command = NewCommand(OpenNoiseRef2Function);
+            SelectNoiseRefCommand = NewCommand(SelectNoiseRefFunction);
+            SelectTriggerModelCommand = NewCommand(SelectTriggerModelFunction);
+            IfcModelSelectCommand = NewCommand(IfcModelSelectFunction);
+            SelectIfcResolutionCommand = NewCommand(SelectIfcResolutionFunction);
+            IfcFreAjustCommand = NewCommand(IfcFreAjustFunction);
+            EnableIfcEnvFixCommand = NewCommand(EnableIfcEnvFixFunction);
+            EnableMulWriteCommand = NewCommand(EnableMulWriteFunction);
+            EnableCheckSumModifyCommand = NewCommand(EnableCheckSumModifyFunction);
+            EnableAntiJamCommand = NewCommand(EnableAntiJamFunction);
+            OpenAntiJamRef1Command = NewCommand(OpenAntiJamRef1Function);
+            OpenAntiJamRef2Command = NewCommand(OpenAntiJamRef2Function);
+            SelectAntiJamNoiseRefCommand = NewCommand(SelectAntiJamNoiseRefFunction);
+            EnableAntiJamSenceCommand = NewCommand(EnableAntiJamSenceFunction);
+            EnableExtenLongTouchReleaseCommand = NewCommand(EnableExtenLongTouchReleaseFunction);
+            OpenArgsCommand = NewCommand(OpenArgsFunction);
+            SaveArgsCommand = NewCommand(SaveArgsFunction);
+            TWatchCommand = NewCommand(TWatchFunction);
+            SmartTouchCommand = NewCommand(SmartTouchFunction);
+            AboutCommand = NewCommand(AboutFunction);
+            Zh_Cn_Command = NewCommand(Zh_Cn_Function);
+            En_Us_Command = NewCommand(En_Us_Function);
+            AddOptionsCmd = NewCommand(AddOptionsFunc);
+
+            MainTitle = "P-Touch " + AlvaRixVersion;
+            ProjectPath = iniConfig.GetProjectmPath();
+
+            // The first chip is preselected; SelectChipFunction fills its packages, the
+            // application list and the arguments of its first package.
+            TouchPinItemList = new ObservableCollection<TouchPinItem>();
+            ChipList = xmlHelper.GetChipLists();
+            if (ChipList.Count > 0)
+            {
+                SetChip = ChipList[0];
+                SelectChipFunction(SetChip);
+            }
+
+            // The newest local IDE when that setting is on, else the version chosen last time.
+            SetIdeNew = iniConfig.GetIdeSetting();
+            LocalIdeList = GetLocalIDE();
+            SetIde = SetIdeNew && LocalIdeList.Count > 0 ? LocalIdeList[0] : iniConfig.GetIdeVersion();
+            IDE_Path = @"C:\SYLEDEX_Tool\" + SetIde + @"\FPPA IDE.exe";
+        }
+
+        private static CommandBase NewCommand(Action<object> execute)
+        {
+            return new CommandBase { DoExecute = execute, DoCanExecute = o => true };
+        }
+
+        public CommandBase GeneratorProgramCommand { get; set; }
 
         public string MainTitle
         {

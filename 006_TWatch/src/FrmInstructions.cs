@@ -10,13 +10,11 @@ namespace T_Watch
     {
         public FrmInstructions()
         {
-            TextBox tb_Text = new TextBox();
-            tb_Text.Dock = DockStyle.Fill;
-            tb_Text.Multiline = true;
-            tb_Text.ReadOnly = true;
-            tb_Text.ScrollBars = ScrollBars.Vertical;
-            tb_Text.Font = new Font("微软雅黑", 10F);
-            tb_Text.Text = string.Join("\r\n", new string[]
+            Label lb_Text = new Label();
+            lb_Text.Dock = DockStyle.Fill;
+            lb_Text.Padding = new Padding(10);
+            lb_Text.Font = new Font("微软雅黑", 10F);
+            lb_Text.Text = string.Join("\r\n", new string[]
             {
                 "1. 选择通讯口和波特率，点击“打开串口”；“刷新通讯口”重新查找可用的通讯口。",
                 "2. 点击“数据连接”，设备开始发送数据；“初始化”清除通道并重新读取通道信息。",
@@ -27,8 +25,8 @@ namespace T_Watch
                 "7. 关闭串口后点击“导入数据”回放保存的数据，可选择回放速度；回放中再次点击则停止。",
                 "8. 截图按钮把窗口保存为桌面上的 PNG 图片。"
             });
-            this.Controls.Add(tb_Text);
-            this.ClientSize = new Size(520, 300);
+            this.Controls.Add(lb_Text);
+            this.ClientSize = new Size(760, 200);
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "使用说明";
         }

@@ -28,8 +28,10 @@ class Board:
     def step(self):
         for k in self.keys:
             self.env[k] += random.uniform(-0.5, 0.5)
-            if random.random() < 0.01:
-                self.target[k] = random.uniform(150, 400) if self.target[k] == 0 else 0.0
+            if self.target[k] == 0 and random.random() < 0.004:
+                self.target[k] = random.uniform(150, 400)
+            elif self.target[k] != 0 and random.random() < 0.04:
+                self.target[k] = 0.0
             self.depth[k] += (self.target[k] - self.depth[k]) * 0.3
 
     def frame(self):

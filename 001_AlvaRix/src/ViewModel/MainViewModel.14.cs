@@ -291,7 +291,10 @@ namespace AlvaRix.ViewModel
 
                 //指向最新版
                 if (LocalIdeList.Count > 0)
+                {
                     SetIde = LocalIdeList[0];
+                    SelectIdeFunction(obj);
+                }
             }
 
 

@@ -79,6 +79,33 @@ namespace AlvaRix.Tests
             Assert.Equal("", ini.IniReadValue("Summary", "Type"));
         }
 
+        // IDE choice: the local IDE versions (folders holding "FPPA IDE.exe", version 0.9 and up)
+        // are offered newest first, as EnableIde picks [0]. Mono takes C:\SYLEDEX_Tool as a folder
+        // of that name in the working folder.
+        [Fact]
+        public void LocalIde_ListsInstalledVersionsNewestFirst()
+        {
+            if (Path.DirectorySeparatorChar == '\\')
+                return; // on Windows the path is the machine's real tool folder
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                Assert.Empty(LocalIde.GetLocalIDE());
+                foreach (string version in new[] { "0.91K4", "0.95b", "0.84", "0.97", "Help" })
+                {
+                    Directory.CreateDirectory(Path.Combine(LocalIde.ToolPath, version));
+                    File.WriteAllText(Path.Combine(LocalIde.ToolPath, version, "FPPA IDE.exe"), "");
+                }
+                Directory.CreateDirectory(Path.Combine(LocalIde.ToolPath, "0.99"));
+                Assert.Equal(new[] { "0.97", "0.95b", "0.91K4" }, LocalIde.GetLocalIDE());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
         // Package view: each chip/package pair the chip data offers has its pin-out drawing,
         // captioned with the pair; an unknown pair gives "" (an empty window).
         [Fact]

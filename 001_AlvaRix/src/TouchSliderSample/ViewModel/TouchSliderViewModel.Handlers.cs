@@ -1,5 +1,10 @@
 namespace AlvaRix.TouchSliderSample.ViewModel
 {
+    /// <summary>
+    /// The handlers the constructor binds to its commands, En_Us_Function and SetParameters, as
+    /// the other files call them. Their work (chip, package, pins, UART, IDE, .ini, generation) is
+    /// not written yet: each does nothing.
+    /// </summary>
     public partial class TouchSliderViewModel
     {
         private void SelectChipFunction(object obj)

@@ -591,7 +591,8 @@ namespace Smart_Touch_2023_H1
 				if (MessageBox.Show("The Smart Touch is to be restarted!!!", "Important tips", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)
 					== DialogResult.Yes)
 				{
-					System.Diagnostics.Process.Start(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
+					// Under Mono the process's main module is mono itself: there the program is started by its path.
+					System.Diagnostics.Process.Start(Type.GetType("Mono.Runtime") != null ? Application.ExecutablePath : System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
 					System.Diagnostics.Process.GetCurrentProcess().Kill();
 				}
 			}

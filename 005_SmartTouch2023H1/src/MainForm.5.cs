@@ -108,14 +108,14 @@ namespace Smart_Touch_2023_H1
                         if (this.HeadFile[index].ToLower().Contains("Const_Touch_Source_CLK".ToLower()) && this.HeadFile[index].ToLower().Contains("=>".ToLower()))
                         {
                             string[] temp = this.HeadFile[index].Split(new char[] { '>', ';' }, StringSplitOptions.RemoveEmptyEntries);
-                            // The header gets the position of the tested clock key in
-                            // TouchClktoValue's enumeration, not the dictionary's value. If no key
-                            // matches, the old value stays but bit 0x04 is still set.
+                            // The header gets the tested clock key's code, its value in
+                            // TouchClktoValue. If no key matches, the old value stays but bit 0x04
+                            // is still set.
                             for (int m = 0; m < this.TouchClktoValue.Count; m++)
                             {
                                 if (this.TouchClktoValue.ElementAt(m).Key == OK_Parameter[OK_Parameter.Count - 8 + 2])
                                 {
-                                    temp[1] = ">\t" + m.ToString() + ";//" + temp[1];
+                                    temp[1] = ">\t" + this.TouchClktoValue.ElementAt(m).Value + ";//" + temp[1];
                                     break;
                                 }
                             }
@@ -133,7 +133,7 @@ namespace Smart_Touch_2023_H1
                             {
                                 if (this.TouchVreftoValue.ElementAt(m).Key == OK_Parameter[OK_Parameter.Count - 8 + 3])
                                 {
-                                    temp[1] = ">\t" + m.ToString() + ";//" + temp[1];
+                                    temp[1] = ">\t" + this.TouchVreftoValue.ElementAt(m).Value + ";//" + temp[1];
                                     break;
                                 }
                             }
@@ -162,7 +162,7 @@ namespace Smart_Touch_2023_H1
                                 {
                                     if (this.TouchDischargetoValue.ElementAt(m).Key == OK_Parameter[OK_Parameter.Count - 8 + 4])
                                     {
-                                        temp[1] = ">\t" + m.ToString() + ";//" + temp[1];
+                                        temp[1] = ">\t" + this.TouchDischargetoValue.ElementAt(m).Value + ";//" + temp[1];
                                         break;
                                     }
                                 }
@@ -221,7 +221,7 @@ namespace Smart_Touch_2023_H1
                                     // Appended clock, VRef and discharge lines carry the chosen
                                     // key after "//" in place of an old value. If no key matches,
                                     // the line ends at "\t=>\t" with no value.
-                                    Clk_Str += (m.ToString() + ";//" + OK_Parameter[OK_Parameter.Count - 8 + 2]);
+                                    Clk_Str += (this.TouchClktoValue.ElementAt(m).Value + ";//" + OK_Parameter[OK_Parameter.Count - 8 + 2]);
                                     break;
                                 }
                             }
@@ -234,7 +234,7 @@ namespace Smart_Touch_2023_H1
                             {
                                 if (this.TouchVreftoValue.ElementAt(m).Key == OK_Parameter[OK_Parameter.Count - 8 + 3])
                                 {
-                                    Clk_Str += (m.ToString() + ";//" + OK_Parameter[OK_Parameter.Count - 8 + 3]);
+                                    Clk_Str += (this.TouchVreftoValue.ElementAt(m).Value + ";//" + OK_Parameter[OK_Parameter.Count - 8 + 3]);
                                     break;
                                 }
                             }
@@ -247,7 +247,7 @@ namespace Smart_Touch_2023_H1
                             {
                                 if (this.TouchDischargetoValue.ElementAt(m).Key == OK_Parameter[OK_Parameter.Count - 8 + 4])
                                 {
-                                    Clk_Str += (m.ToString() + ";//" + OK_Parameter[OK_Parameter.Count - 8 + 4]);
+                                    Clk_Str += (this.TouchDischargetoValue.ElementAt(m).Value + ";//" + OK_Parameter[OK_Parameter.Count - 8 + 4]);
                                     break;
                                 }
                             }

@@ -85,6 +85,10 @@ namespace Smart_Touch_2023_H1
 			Display_Data = new Queue<ushort>[] { new Queue<ushort>(), new Queue<ushort>() };
 			HeadTouchIO = new List<string>();
 			InitializeComponent();
+			components.Add(TimerNew);
+			TimerNew.Interval = 400;
+			TimerNew.Tick += TimerNew_Tick;
+			TimerNew.Start();
 			pageTxt = TabControl1.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
 			// The PMS160B page is shown in place of the settings page once a PMS160B is connected.
 			tabPage_Set2.Parent = null;

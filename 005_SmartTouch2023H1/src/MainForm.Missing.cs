@@ -87,11 +87,15 @@ namespace Smart_Touch_2023_H1
 			if (CbB_TouchIO.SelectedIndex < 0 && CbB_TouchIO.Items.Count > 0) CbB_TouchIO.SelectedIndex = 0;
 		}
 
-		// Not yet written (see the project's open work): the bodies below keep the build whole.
+		/// <summary>
+		/// TimerNew's work: the news line Lab_News rolls one character to the left.
+		/// </summary>
 		private void HandleNews()
 		{
+			if (Lab_News.Text.Length > 1) Lab_News.Text = Lab_News.Text.Substring(1) + Lab_News.Text[0];
 		}
 
+		// Not yet written (see the project's open work): the bodies below keep the build whole.
 		private void Xlsx_Save(string sheet, Dictionary<string, List<ushort>> data, string okNg, string key)
 		{
 		}
@@ -100,8 +104,50 @@ namespace Smart_Touch_2023_H1
 		{
 		}
 
+		/// <summary>
+		/// Loads a PMS160B head file, the one button_SaveParameters_Click patches: its chip line
+		/// ("PMS160B_Set:") sets HeadChipID_160B, and the values that Save writes are selected back
+		/// in the PMS160B lists, the channel ones (Const_TCH_..._CHn) for comboBox_TCH's channel.
+		/// </summary>
 		private void button_LoadParameters_Click(object sender, EventArgs e)
 		{
+			OpenFileDialog openFileDialog = new OpenFileDialog { Title = "Please select the Head archive file.", Filter = "Head file | *.h" };
+			if (openFileDialog.ShowDialog() != DialogResult.OK) return;
+			List<string> head = Read.ReadFileOutList(openFileDialog.FileName, "GB2312");
+			string chip = head.Select(l => l.Trim()).FirstOrDefault(l => l.ToLower().EndsWith("_set:") && ChipNamelist.Any(c => l.StartsWith(c + "_")));
+			if (chip == null || !chip.StartsWith("PMS160B"))
+			{
+				MessageBox.Show("The Head document information(" + chip + ") is inconsistent with the actual connected chip(PMS160B)!!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			Chip_ID.TryGetValue("PMS160B", out HeadChipID_160B);
+			HeadFilePath = openFileDialog.FileName;
+			lab_Path.Text = HeadFilePath;
+			ExtractFirstContinuousNumber(comboBox_TCH.Text, out string channel);
+			Dictionary<string, ComboBox> lists = new Dictionary<string, ComboBox>
+			{
+				{ "Const_TCH_Bits", comboBox_Bits },
+				{ "Const_TCH_TClock", comboBox_TCHCLK },
+				{ "Const_TCH_TFFreq", comboBox_TFFreq },
+				{ "Const_T_Key_Smooth_Rank", comboBox_SmoothRank },
+				{ "Const_TCH_DFS_CH" + channel, comboBox_DFS },
+				{ "Const_TCH_OffestC_CH" + channel, comboBox_OffestC },
+				{ "Const_TCH_OffestV_CH" + channel, comboBox_OffestV }
+			};
+			foreach (string line in head)
+			{
+				string[] parts = line.Split(new string[] { "=>" }, StringSplitOptions.None);
+				if (parts.Length < 2 || !ExtractFirstContinuousNumber(parts[1], out string value)) continue;
+				string name = parts[0].Trim();
+				if (name == "Const_TCH_LDO") comboBox_SetLDO.SelectedIndex = value == "0" ? 0 : 1;
+				else if (name == "NoisePreventionSwitch") checkBox_NoisePreventionSwitch.Checked = value != "0";
+				else if (lists.TryGetValue(name, out ComboBox list))
+				{
+					// The item whose first number is the value, as Save writes an item's first number.
+					list.SelectedItem = list.Items.Cast<object>().FirstOrDefault(i => ExtractFirstContinuousNumber(i.ToString(), out string n) && n == value) ?? list.SelectedItem;
+				}
+			}
+			button_LoadParameters.BackColor = System.Drawing.Color.LightGreen;
 		}
 	}
 }

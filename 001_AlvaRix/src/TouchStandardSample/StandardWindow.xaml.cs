@@ -37,6 +37,8 @@ namespace AlvaRix.TouchStandardSample
         public StandardWindow()
         {
             InitializeComponent();
+            Zh_Cn_Command = new CommandBase { DoExecute = Zh_Cn_Function, DoCanExecute = o => true };
+            En_Us_Command = new CommandBase { DoExecute = En_Us_Function, DoCanExecute = o => true };
             DataContext = this;
             // This loads the list using App.SetZh_cn as it stands before the ini value is applied
             // on the next line, so the list language follows that earlier value.

@@ -24,7 +24,7 @@ namespace AlvaRix.TouchSliderSample
         public TouchSliderWindow()
         {
             InitializeComponent();
-            // Bindings such as ProjectPath and WakeSets resolve against this view model, so it
+            // Bindings such as ProjectPath and ArgsList resolve against this view model, so it
             // must be set right after InitializeComponent.
             this.DataContext = this.mvm;
         }

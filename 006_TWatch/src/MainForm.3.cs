@@ -886,9 +886,9 @@ namespace T_Watch
 
         private void cb_Speed_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Replay delay per line in ms, 100 at 1.0x: index 0 → 400, 1 → 200, 2 → 100, 3 → 67. Any
-            // other index, including -1 for no selection, gives 50.
-            this.interval = cb_Speed.SelectedIndex == 0 ? 400 : cb_Speed.SelectedIndex==1?200: cb_Speed.SelectedIndex == 2 ? 100 : cb_Speed.SelectedIndex == 3 ? 67 : 50; ;
+            // Replay delay per line in ms: index 0 → 200, 1 → 150, 2 → 100, 3 → 50. Any other
+            // index, including -1 for no selection, gives 25.
+            this.interval = cb_Speed.SelectedIndex == 0 ? 200 : cb_Speed.SelectedIndex==1?150: cb_Speed.SelectedIndex == 2 ? 100 : cb_Speed.SelectedIndex == 3 ? 50 : 25; ;
         }
 
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)

@@ -164,7 +164,7 @@ namespace TWatch.Tests
 
                 f.Press("btn_UpdatePinMsg_Click");
                 f.Get<ComboBox>("cb_Speed").SelectedItem = "2.0x";
-                Assert.Equal(50, f.Get<int>("interval"));
+                Assert.Equal(25, f.Get<int>("interval"));
                 Thread import = new Thread(() => f.Call("ThreadMethod", log)) { IsBackground = true };
                 import.Start();
                 Board.PumpUntil(() => !import.IsAlive);

@@ -14,6 +14,7 @@ run=${TMPDIR:-/tmp}/smarttouch-device
 mkdir -p "$run"
 [ -f "$exe" ] || dotnet build "$root/003_SmartTouch2023H1/Smart_Touch.csproj"
 cd "$(dirname "$exe")"
+"$root/stubs/Tools/layout.sh"
 for f in SmartTouch/*.SET; do ln -sf "$f" "SmartTouch\\${f#SmartTouch/}"; done
 cc -shared -fPIC -o "$run/ptyshim.so" "$here/ptyshim.c" -ldl
 socat pty,raw,echo=0,link=COM7 pty,raw,echo=0,link="$run/far" &

@@ -85,6 +85,10 @@ namespace Smart_Touch_2023_H1
 			Display_Data = new Queue<ushort>[] { new Queue<ushort>(), new Queue<ushort>() };
 			HeadTouchIO = new List<string>();
 			InitializeComponent();
+			// The waveform's table (Timer_Draw_Tick writes cells 0-2): reading, base and their difference.
+			dataView.Columns.Add("RawData", "Raw data");
+			dataView.Columns.Add("BaseData", "Base data");
+			dataView.Columns.Add("Difference", "Difference");
 			components.Add(TimerNew);
 			TimerNew.Interval = 400;
 			TimerNew.Tick += TimerNew_Tick;

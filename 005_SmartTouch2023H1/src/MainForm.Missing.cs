@@ -9,11 +9,13 @@ namespace Smart_Touch_2023_H1
 	public partial class MainForm : Form
 	{
 		/// <summary>
-		/// Timer_Test's tick: the PMS160B test and live waveform run in Timer_160BTestTick.
+		/// Timer_Test's tick: the PMS160B test and live waveform run in Timer_160BTestTick, the other
+		/// chips' in Timer_ChipTestTick.
 		/// </summary>
 		private void Timer_TestTick(object sender, EventArgs e)
 		{
 			if (GetChipID == 0x1602) Timer_160BTestTick(sender, e);
+			else Timer_ChipTestTick(sender, e);
 		}
 
 		/// <summary>
@@ -96,10 +98,6 @@ namespace Smart_Touch_2023_H1
 		}
 
 		// Not yet written (see the project's open work): the bodies below keep the build whole.
-		private void Xlsx_Save(string sheet, Dictionary<string, List<ushort>> data, string okNg, string key)
-		{
-		}
-
 		private void comboBox_TCH_MouseClick(object sender, MouseEventArgs e)
 		{
 		}

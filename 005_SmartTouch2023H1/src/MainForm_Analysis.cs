@@ -738,8 +738,8 @@ namespace Smart_Touch_2023_H1
                                                 dataGridView_160B.Rows[Test_OK_Icnt].Cells[12].Value = "OK";
                                                 // Each OK run appends eleven entries to
                                                 // OK_Parameter: the nine key fields, the score times
-                                                // ten, and the text of cell 8. The order is fixed by
-                                                // these calls.
+                                                // ten, and the result text of cell 10. The order is
+                                                // fixed by these calls.
                                                 OK_Parameter.Add(strDat[0]);
                                                 OK_Parameter.Add(strDat[1]);
                                                 OK_Parameter.Add(strDat[2]);
@@ -750,7 +750,7 @@ namespace Smart_Touch_2023_H1
                                                 OK_Parameter.Add(strDat[7]);
                                                 OK_Parameter.Add(strDat[8]);
                                                 OK_Parameter.Add(Math.Round(sSen * 10, 0).ToString());
-                                                OK_Parameter.Add(dataGridView_160B.Rows[Test_OK_Icnt].Cells[8].Value.ToString());
+                                                OK_Parameter.Add(dataGridView_160B.Rows[Test_OK_Icnt].Cells[10].Value.ToString());
                                                 Test_OK_Icnt++;
                                                 Xlsx_Save("message", TestPara, "OK", OneTest.key);
                                                 label_Progress.Text = ((float)progressBar1.Value / (float)progressBar1.Maximum).ToString("P1");
@@ -995,9 +995,9 @@ namespace Smart_Touch_2023_H1
                                             TxDat_Array[2] = (byte)comboBox_TCHCLK.SelectedIndex;
                                             break;
                                         case Mode_160B.Auto:
-                                            // Auto writes V0 when OffestV changed since the last
-                                            // write; otherwise it takes the Tflash branch.
-                                            if (oldDat != comboBox_OffestV.Text)
+                                            // Auto writes Tflash when it changed since the last
+                                            // write (its chain then ends with V0), otherwise V0.
+                                            if (oldDat2 == comboBox_TFFreq.Text)
                                             {
                                                 oldDat = comboBox_OffestV.Text;
                                                 TxDat_Array[0] = 0xAB;
@@ -1008,7 +1008,7 @@ namespace Smart_Touch_2023_H1
                                             {
                                                 if (oldDat2 != comboBox_TFFreq.Text)
                                                 {
-                                                    oldDat = comboBox_TFFreq.Text;
+                                                    oldDat2 = comboBox_TFFreq.Text;
                                                     TxDat_Array[0] = 0xAB;
                                                     TxDat_Array[1] = 0x45; //Setting reg Tflash
                                                     TxDat_Array[2] = (byte)comboBox_TFFreq.SelectedIndex;
@@ -1045,8 +1045,9 @@ namespace Smart_Touch_2023_H1
                                         }
                                 }
                                 // ScanFreq, and Auto after a Tflash write, walk Tflash, LPFC,
-                                // CHGain, InC and Res, then start reading once Res is confirmed.
-                                if (TestMode_160B == Mode_160B.ScanFreq || (TestMode_160B == Mode_160B.Auto && TxDat_Array[1] == 0x45))
+                                // CHGain, InC and Res, then start reading once Res is confirmed
+                                // (Auto writes V0 first).
+                                if (TestMode_160B == Mode_160B.ScanFreq || (TestMode_160B == Mode_160B.Auto && TxDat_Array[1] != 0x47))
                                 {
                                     switch (TxDat_Array[1])
                                     {
@@ -1089,6 +1090,14 @@ namespace Smart_Touch_2023_H1
                                         case 0x4B:
                                             if ((RxDat_List[2] == TxDat_Array[1]) && (RxDat_List[3] == TxDat_Array[2]))
                                             {
+                                                if (TestMode_160B == Mode_160B.Auto)
+                                                {
+                                                    TxDat_Array[0] = 0xAB;
+                                                    TxDat_Array[1] = 0x47; //Setting reg V0
+                                                    TxDat_Array[2] = (byte)comboBox_OffestV.SelectedIndex;
+                                                    SerialPort1.Write(TxDat_Array, 0, 3);
+                                                    break;
+                                                }
                                                 TestAverageIcnt = SamplingTimes;
                                                 TxDat_Array[0] = 0xAA; // Read data
                                                 TxDat_Array[1] = 0x55; // Read data

@@ -6,11 +6,13 @@ Requests from the host and its replies (every reply is A5 01 b2 b3 ck, ck = (b2 
   AA 21  chip ID             -> the ID of the chip it is started as (PMS160B 1602, PMS164 1642, ...)
   AA 22  touch IO            -> 00, the pin code of its channel (PAn = 16+n, PBn = 32+n)
   AA 31  discharge           -> the 16-bit Discharge2 value
-  AB r i register r := i     -> r i (echo); AB 22 i selects channel i
+  AB r i register r := i     -> r i (echo); AB 22 i selects channel i (PMS160B) or pin code i
   AA 55  one sample          -> a 16-bit reading of the selected channel
-A reading is a base level set by the registers it was sent (more offset voltage and a slower clock
-give more counts) with a little noise; a touch raises it by a fifth. The channel is touched while
-the file given by --touch-file exists.
+A PMS160B reading is a base level set by the registers it was sent (more offset voltage and a slower
+clock give more counts) with a little noise; a touch raises it, more at a higher TFFreq (45). The
+other chips take the codes of their .SET tables: clock 34, VRef 35, discharge 36; their reading
+falls when touched, more at a higher VRef code. The channel is touched while the file given by
+--touch-file (default PORT.touch) exists.
 Usage: smarttouch_board.py PORT [--chip PMS160B] [--pin 16] [--touch-file F]
 """
 import argparse
@@ -34,11 +36,16 @@ class Board:
         return self.touch_file is not None and os.path.exists(self.touch_file)
 
     def sample(self):
+        if self.chip != CHIPS['PMS160B']:
+            base = 600 + 120 * self.reg.get(0x34, 4) + 40 * self.reg.get(0x36, 1)
+            if self.touched():
+                base -= base * (3 + self.reg.get(0x35, 0)) // 16
+            return base + random.randint(-3, 3)
         offset_v = self.reg.get(0x47, 20) + 1
         clk = self.reg.get(0x42, 0) + 1
-        base = 400 + 30 * offset_v + 50 * clk + 20 * self.reg.get(0x41, 0)
+        base = 400 + 30 * offset_v + 50 * clk + 20 * self.reg.get(0x41, 0) + 40 * self.reg.get(0x45, 2)
         if self.touched():
-            base = base * 6 // 5
+            base += base * (3 + self.reg.get(0x45, 2)) // 12
         return max(0, min(0xFFFF, base + random.randint(-3, 3)))
 
     def answer(self, req):
@@ -46,6 +53,8 @@ class Board:
             self.reg[req[1]] = req[2]
             if req[1] == 0x22 and req[2] < len(PINS_160B):
                 self.pin = PINS_160B[req[2]]
+            elif req[1] == 0x22:
+                self.pin = req[2]
             return req[1], req[2]
         cmd = req[1]
         if cmd == 0xA1:
@@ -69,7 +78,7 @@ def main():
     ap.add_argument('--pin', type=int, default=16)
     ap.add_argument('--touch-file')
     args = ap.parse_args()
-    board = Board(args.chip, args.pin, args.touch_file)
+    board = Board(args.chip, args.pin, args.touch_file or args.port + '.touch')
     fd = os.open(args.port, os.O_RDWR | os.O_NOCTTY)
     tty.setraw(fd)
     buf = bytearray()

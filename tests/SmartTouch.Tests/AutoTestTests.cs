@@ -169,6 +169,10 @@ namespace SmartTouch.Tests
 			using (new Board("PMS164", pin: 19))
 			using (MainForm f = Connect())
 			{
+				// A head for channel TK5, in the board's folder: the result is saved into it.
+				string head = Path.GetFullPath("PMS164.h");
+				File.WriteAllText(head, "PMS164_Set:\r\n\tConst_EN_CH_T_Key5\t=>\t1\r\n\tConst_SEN_T_Key5\t=>\t100\r\n\tConst_Touch_Source_CLK\t=>\t4;\r\n");
+				using (new Dialogs(head)) f.Handle("BT_LoadHead_Click");
 				f.Get<CheckBox>("CB_CLK_Test").Checked = true;
 				RunTest(f, seen, touch: true, ms: 60000);
 				Dictionary<string, List<ushort>> sets = f.Get<Dictionary<string, List<ushort>>>("TestPara");
@@ -181,6 +185,31 @@ namespace SmartTouch.Tests
 				Assert.Equal(1, f.Get<int>("Test_OK_Icnt"));
 				Assert.StartsWith("Test End", seen.Last());
 				Assert.Equal("OK", Report("PMS164").Skip(1).Single(r => r[1] != "")[1]);
+				using (Dialogs dialogs = new Dialogs(head))
+				{
+					f.Handle("BT_SaveHead_Click");
+					Assert.Equal("The Head file is saved successfully.", dialogs.Seen.Last());
+				}
+				string saved = File.ReadAllText(head);
+				Assert.Contains("Const_SEN_T_Key5\t=>\t" + ok[7].Split('(')[0] + ";//\t100", saved);
+				Assert.Contains("Const_Touch_Source_CLK\t=>\t" + f.Get<Dictionary<string, int>>("TouchClktoValue")[ok[2]] + ";//\t4", saved);
+			}
+		}
+
+		[Fact]
+		public void Pms164VrefTestOfABoardThatDoesNotChangeIsNgAndKeepsNoRecord()
+		{
+			List<string> seen = new List<string>();
+			using (new Board("PMS164", pin: 19))
+			using (MainForm f = Connect())
+			{
+				f.Get<CheckBox>("CB_Voltage_Test").Checked = true;
+				RunTest(f, seen, touch: false, ms: 60000);
+				Assert.Equal(f.Get<ComboBox>("CbB_TouchVref").Items.Cast<string>(), f.Get<Dictionary<string, List<ushort>>>("TestPara").Keys.Select(k => k.Split(';')[2]));
+				Assert.StartsWith("Test End，No suitable touch parameters", seen.Last());
+				Assert.Empty(f.Get<List<string>>("OK_Parameter"));
+				Assert.Equal(0, f.Get<int>("Test_OK_Icnt"));
+				Assert.Equal("NG", Report("PMS164").Skip(1).Single(r => r[1] != "")[1]);
 			}
 		}
 

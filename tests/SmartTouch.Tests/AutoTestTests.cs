@@ -172,7 +172,11 @@ namespace SmartTouch.Tests
 				// A head for channel TK5, in the board's folder: the result is saved into it.
 				string head = Path.GetFullPath("PMS164.h");
 				File.WriteAllText(head, "PMS164_Set:\r\n\tConst_EN_CH_T_Key5\t=>\t1\r\n\tConst_SEN_T_Key5\t=>\t100\r\n\tConst_Touch_Source_CLK\t=>\t4;\r\n");
-				using (new Dialogs(head)) f.Handle("BT_LoadHead_Click");
+				using (Dialogs dialogs = new Dialogs(head))
+				{
+					f.Handle("BT_LoadHead_Click");
+					Assert.StartsWith("Successfully loaded", dialogs.Seen.Single());
+				}
 				f.Get<CheckBox>("CB_CLK_Test").Checked = true;
 				RunTest(f, seen, touch: true, ms: 60000);
 				Dictionary<string, List<ushort>> sets = f.Get<Dictionary<string, List<ushort>>>("TestPara");

@@ -18,15 +18,25 @@ namespace SmartTouch.Tests
 	{
 		const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-		public static MainForm Start()
+		// Lays out the names under which the code opens a chip's .SET file, whichever test comes first.
+		// The test host's BaseDirectory has no closing separator: the connect's BaseDirectory +
+		// "SmartTouch\<chip>.SET" is here one literal file name, a copy; a head load's BaseDirectory +
+		// "SmartTouch//<chip>.SET" names "<bin>SmartTouch", here a link to <bin>/SmartTouch.
+		static Ui()
 		{
-			// The code opens BaseDirectory + "SmartTouch\<chip>.SET": here one literal file name (the
-			// test host's BaseDirectory has no closing separator).
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			foreach (string set in Directory.GetFiles(Path.Combine(dir, "SmartTouch"), "*.SET"))
 			{
 				File.Copy(set, dir + "SmartTouch\\" + Path.GetFileName(set), true);
 			}
+			if (!dir.EndsWith("/") && !Directory.Exists(dir + "SmartTouch"))
+			{
+				Process.Start(new ProcessStartInfo("ln", "-s \"" + dir + "/SmartTouch\" \"" + dir + "SmartTouch\"") { UseShellExecute = false }).WaitForExit();
+			}
+		}
+
+		public static MainForm Start()
+		{
 			MainForm f = new MainForm { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(0, 0) };
 			f.Show();
 			Application.DoEvents();

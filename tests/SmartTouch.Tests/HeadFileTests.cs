@@ -53,17 +53,6 @@ namespace SmartTouch.Tests
 
 		public HeadFileTests() => Directory.CreateDirectory(dir);
 
-		static HeadFileTests()
-		{
-			// The code opens BaseDirectory + "SmartTouch//...": the test host's base directory has no
-			// trailing separator, so that names "<bin>SmartTouch", here a link to <bin>/SmartTouch.
-			string bin = AppDomain.CurrentDomain.BaseDirectory;
-			if (!bin.EndsWith("/") && !Directory.Exists(bin + "SmartTouch"))
-			{
-				Process.Start(new ProcessStartInfo("ln", "-s \"" + bin + "/SmartTouch\" \"" + bin + "SmartTouch\"") { UseShellExecute = false }).WaitForExit();
-			}
-		}
-
 		public void Dispose()
 		{
 			Directory.Delete(dir, true);

@@ -97,7 +97,9 @@ namespace Smart_Touch_2023_H1
 			if (Lab_News.Text.Length > 1) Lab_News.Text = Lab_News.Text.Substring(1) + Lab_News.Text[0];
 		}
 
-		// Not yet written (see the project's open work): the bodies below keep the build whole.
+		// Wired by the 005 designer to comboBox_TCH's MouseClick (under Mono, its Click); the channel's
+		// choice is sent by comboBox_TCH_SelectionChangeCommitted, and no file says what a click should
+		// do besides, so the handler stays empty.
 		private void comboBox_TCH_MouseClick(object sender, MouseEventArgs e)
 		{
 		}

@@ -435,6 +435,11 @@ namespace AlvaRix.TouchSliderSample.ViewModel
                 {
                     Application.GetResourceStream(new Uri(lib_touch_slider_inc_file, UriKind.Absolute)).Stream.CopyTo(stream);
                 }
+                {
+                    // The copied include file is marked read-only. Before a later run replaces
+                    // the project folder, GeneratorProgramFunction makes it writable again.
+                    File.SetAttributes(new_lib_touch_slider_inc_file, FileAttributes.ReadOnly);
+                }
                 #endregion
                 #region SRT File--Uart
                 lib_uart_c_file = "pack://application:,,,/TouchSliderLibrary;component/Library/Uart.SRT";
@@ -476,12 +481,18 @@ namespace AlvaRix.TouchSliderSample.ViewModel
                         // The project path is wrapped in quotes so that a folder or name
                         // containing spaces reaches the IDE as a single argument after -c.
                         p.StartInfo.Arguments = "-c \"" + new_prj_file + "\"";
+                        // UseShellExecute must be false for the standard streams to be redirected.
                         // CreateNoWindow keeps the IDE's console hidden.
                         p.StartInfo.UseShellExecute = false;
+                        p.StartInfo.RedirectStandardInput = true;
+                        p.StartInfo.RedirectStandardOutput = true;
+                        p.StartInfo.RedirectStandardError = true;
                         p.StartInfo.CreateNoWindow = true;
                         //启动程序
                         p.Start();
-                        // Close only releases this object's handle; the IDE keeps running.
+                        // WaitForExit blocks the calling thread until the IDE process ends, so the
+                        // window does not respond during the build.
+                        p.WaitForExit();
                         p.Close();
                     }
                     catch

@@ -126,6 +126,10 @@ namespace AlvaRix.TouchSliderSample.ViewModel
                     return;
                 try
                 {
+                    // The last generation left its Touch_Slider.INC read-only, which the delete
+                    // would refuse.
+                    if (File.Exists(folder + @"\Header\Touch_Slider.INC"))
+                        File.SetAttributes(folder + @"\Header\Touch_Slider.INC", FileAttributes.Normal);
                     Directory.Delete(folder, true);
                 }
                 catch

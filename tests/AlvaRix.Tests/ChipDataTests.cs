@@ -54,10 +54,35 @@ namespace AlvaRix.Tests
                     Assert.Contains(args.SetSourceClk, args.SourceClkList);
                     Assert.Contains(args.SetTriggerModel, args.TriggerModelList);
                     Assert.Contains(args.SetDisCharge, args.DisChargeList);
+                    // The CS pin defaults to one that no touch key takes.
+                    Assert.Contains(args.SetCsPin, args.CsPinList);
+                    Assert.DoesNotContain(args.PinList, p => p.PinName.EndsWith(args.SetCsPin));
                 }
             }
             ArgumentList s16 = xml.GetArgumentList("PMS164", "S16");
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, s16.PinList.Select(p => p.Id));
+        }
+
+        // Add options: once the serial number is accepted, the chips of Config//Temp.xml (read from
+        // the working folder, here the program's) join the list, and typing either one loads its
+        // packages and pins; PMS160's IFC calibration reads its eight values.
+        [Fact]
+        public void HiddenChips_LoadTheirPackagesAndPins()
+        {
+            InProgramFolder(HiddenChips);
+        }
+
+        private static void HiddenChips()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.Equal(new[] { "PMS160", "XDM4110A" }, xml.GetHideChip());
+            foreach (string chip in xml.GetHideChip())
+            {
+                Assert.NotEmpty(xml.GetArgumentList(chip, xml.GetPackLists(chip)[0]).PinList);
+            }
+            ArgumentList pms160 = xml.GetArgumentList("PMS160", "S08A");
+            Assert.Contains(pms160.SetIfcMode, pms160.IfcModeList);
+            Assert.Equal(8, xml.GetIfcEnvFixArgument("PMS160", "S08A").Count);
         }
 
         // High-noise application: its reference voltage and fixed count come from the package.

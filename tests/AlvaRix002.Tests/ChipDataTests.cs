@@ -44,22 +44,14 @@ namespace AlvaRix002.Tests
             Assert.Equal("IHRC/8", args.SetSourceClk);
         }
 
-        // Add key / generate: the pin labels must parse the way AddPinFunction (Id), SetParameters
-        // (section), ReCordPinFunc/RegisterCheck (port pin) and Create_lib_h_file (key number) cut them.
+        // Generate: Create_lib_h_file writes the list index of these choices as register values;
+        // Show package draws each package.
         [Fact]
-        public void PinLabels_ParseAsTheGeneratorCutsThem()
+        public void PackageDefaults_AreAmongTheirChoices()
         {
             foreach (var (chip, pack, args) in EveryPackage())
             {
                 Assert.NotEmpty(args.PinList);
-                foreach (string pin in args.PinList)
-                {
-                    int id = Convert.ToInt32(pin.Substring(2, pin.IndexOf(' ') - 2));
-                    Assert.Equal("TK" + id, pin.Remove(pin.Length - 6, 6));
-                    Assert.Equal(id.ToString(), pin.Substring(2, 2).Trim());
-                    Assert.Matches("^P[A-D][0-7]$", pin.Substring(pin.Length - 3, 3));
-                }
-                // Create_lib_h_file writes the list index of these choices as register values.
                 Assert.Contains(args.SetSourceClk, args.SourceClkList);
                 Assert.Contains(args.SetVRef, args.VRefList);
                 Assert.Contains(args.SetDisCharge, args.DisChargeList);

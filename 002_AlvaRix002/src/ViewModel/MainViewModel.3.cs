@@ -8,9 +8,10 @@ namespace AlvaRix_002.ViewModel
     {
         /// <summary>
         /// Reads every setting of a saved project from the settings file at path into the view
-        /// model and ArgumentList. It runs top to bottom with no rollback. If any step throws, the
-        /// values already assigned stay in place, the rest keep their previous values, and only the
-        /// exception message is shown.
+        /// model and ArgumentList. It also writes each channel's settings back into the same file.
+        /// It runs top to bottom with no rollback. If any step throws, the values already assigned
+        /// stay in place, the rest keep their previous values, and only the exception message is
+        /// shown.
         /// </summary>
         private void GetParameters(string path)
         {
@@ -308,6 +309,34 @@ namespace AlvaRix_002.ViewModel
                         Sen = inif.IniReadValue("触摸通道TK23", "灵敏度"),
                         Wake = inif.IniReadValue("触摸通道TK23", "唤醒使能")
                     });
+                }
+                // This loop writes pin, press correction and sensitivity back to the file for
+                // every loaded channel, so loading a project also changes its settings file. The
+                // entries are written in list order, TK0 first.
+                if (tk_Items.Count > 0)
+                {
+                    for (int i = 0; i < tk_Items.Count; i++)
+                    {
+                        // The section name is rebuilt from the pin text by dropping its last six
+                        // characters, so a pin value must end in exactly six characters after the
+                        // channel name. For example, a 10-character pin keeps its first 4
+                        // characters. A pin shorter than six characters makes Remove throw. The
+                        // write goes to the section named by the pin text, not to the TK section
+                        // the entry was read from, so a pin whose prefix differs from its section
+                        // puts these keys under another section name.
+                        inif.IniWriteValue("触摸通道" + tk_Items[i].Pin.Remove(tk_Items[i].Pin.Length - 6, 6), "脚位", tk_Items[i].Pin);
+                        inif.IniWriteValue("触摸通道" + tk_Items[i].Pin.Remove(tk_Items[i].Pin.Length - 6, 6), "按下修正", tk_Items[i].Modify);
+                        inif.IniWriteValue("触摸通道" + tk_Items[i].Pin.Remove(tk_Items[i].Pin.Length - 6, 6), "灵敏度", tk_Items[i].Sen);
+                        // The wake flag is written back only when the current work mode sits at
+                        // index 1 of ModelList. In any other mode the stored wake value is left as
+                        // it is in the file. The mode is taken from ArgumentList.SetWorkModel,
+                        // which was assigned above, while the wake-pin block below compares the
+                        // raw file value instead.
+                        if (ArgumentList.ModelList.IndexOf(ArgumentList.SetWorkModel) == 1)
+                        {
+                            inif.IniWriteValue("触摸通道" + tk_Items[i].Pin.Remove(tk_Items[i].Pin.Length - 6, 6), "唤醒使能", tk_Items[i].Wake);
+                        }
+                    }
                 }
                 // The wake-pin list is cleared whatever the mode, so outside work mode index 1 it
                 // stays empty after loading. The scan interval is then left at its previous value,
@@ -683,7 +712,7 @@ namespace AlvaRix_002.ViewModel
             }
             catch (Exception ex)
             {
-                // Any exception from the reads or parsing ends up here. Nothing is
+                // Any exception from the reads, parsing or writes ends up here. Nothing is
                 // retried, and the screen shows a mix of new and old values up to the failing
                 // step.
                 MessageBox.Show(ex.Message);

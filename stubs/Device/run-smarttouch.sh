@@ -23,8 +23,10 @@ trap 'kill $sim_pid $socat_pid 2>/dev/null' EXIT
 for i in $(seq 50); do [ -e "$run/far" ] && [ -e COM7 ] && break; sleep 0.1; done
 python3 "$here/smarttouch_board.py" "$run/far" --chip "${ST_CHIP:-PMS160B}" --touch-file "$run/touch" &
 sim_pid=$!
+# Ctrl+R starts a new Smart_Touch.exe and kills the old one: wait (inside the X session) until none is left.
+wait_st='mono "$0"; while pgrep -f "^[^ ]*mono[^ ]* $0" >/dev/null; do sleep 1; done'
 if [ "$1" = "--display" ] && [ -n "$DISPLAY" ]; then
-  env LD_PRELOAD="$run/ptyshim.so" mono "$exe"
+  env LD_PRELOAD="$run/ptyshim.so" sh -c "$wait_st" "$exe"
 else
-  xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$run/ptyshim.so" mono "$exe"
+  xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$run/ptyshim.so" sh -c "$wait_st" "$exe"
 fi

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using AlvaRix.Common;
 using AlvaRix.Model;
 using Xunit;
@@ -65,7 +66,8 @@ namespace AlvaRix.Tests
 
         // Add options: once the serial number is accepted, the chips of Config//Temp.xml (read from
         // the working folder, here the program's) join the list, and typing either one loads its
-        // packages and pins; PMS160's IFC calibration reads its eight values.
+        // packages and pins; PMS160's pins are those of its diagram, and its IFC calibration reads
+        // its eight values.
         [Fact]
         public void HiddenChips_LoadTheirPackagesAndPins()
         {
@@ -82,6 +84,10 @@ namespace AlvaRix.Tests
             }
             ArgumentList pms160 = xml.GetArgumentList("PMS160", "S08A");
             Assert.Contains(pms160.SetIfcMode, pms160.IfcModeList);
+            // Its touch pins are the TK/pin pairs its own S08A diagram draws ("TK5/PA7", "PA0/TK0").
+            var drawn = Regex.Matches(new PackageView().GetPackageView("PMS160", "S08A"), @"(TK\d)/(PA\d)|(PA\d)/(TK\d)").Cast<Match>()
+                .Select(m => m.Groups[1].Success ? m.Groups[1].Value + " / " + m.Groups[2].Value : m.Groups[4].Value + " / " + m.Groups[3].Value);
+            Assert.Equal(drawn.OrderBy(p => p), pms160.PinList.Select(p => p.PinName).OrderBy(p => p));
             Assert.Equal(8, xml.GetIfcEnvFixArgument("PMS160", "S08A").Count);
         }
 

@@ -14,12 +14,17 @@ namespace SmartTouch.Tests
 	/// <summary>
 	/// Answers the modal dialogs that a handler opens under Mono: a file or folder dialog with the
 	/// path given, a message box with OK. The message box texts are kept in Seen.
+	/// A file dialog's Open is clicked after the Tick, since Mono raises no Tick while one runs, so
+	/// that a box the dialog itself shows is answered too: such a box (the dialog may start in a
+	/// folder that does not exist here, such as ~/Desktop) is not the program's and is not kept in
+	/// Seen, and the dialog is then answered as one would, with the file's folder first.
 	/// </summary>
 	sealed class Dialogs : IDisposable
 	{
 		const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 		readonly Timer timer = new Timer { Interval = 50 };
 		public readonly List<string> Seen = new List<string>();
+		bool clicking, boxed;
 
 		public Dialogs(string path = null)
 		{
@@ -30,12 +35,28 @@ namespace SmartTouch.Tests
 					object dialog = form.GetType().GetField("owner", All)?.GetValue(form);
 					if (dialog is FileDialog)
 					{
-						((Control)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dialog)).Text = path;
-						typeof(FileDialog).GetMethod("OnClickOpenSaveButton", All).Invoke(dialog, new object[] { null, EventArgs.Empty });
+						if (!clicking)
+						{
+							clicking = true;
+							string[] names = boxed ? new[] { Path.GetDirectoryName(path), path } : new[] { path };
+							form.BeginInvoke((Action)(() =>
+							{
+								try
+								{
+									foreach (string name in names)
+									{
+										((Control)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dialog)).Text = name;
+										typeof(FileDialog).GetMethod("OnClickOpenSaveButton", All).Invoke(dialog, new object[] { null, EventArgs.Empty });
+									}
+								}
+								finally { clicking = false; }
+							}));
+						}
 						continue;
 					}
 					if (dialog is FolderBrowserDialog folder) folder.SelectedPath = path;
-					else Seen.Add((string)form.GetType().GetField("msgbox_text", All).GetValue(form));
+					else if (!clicking) Seen.Add((string)form.GetType().GetField("msgbox_text", All).GetValue(form));
+					else boxed = true;
 					form.DialogResult = DialogResult.OK;
 				}
 			};

@@ -19,7 +19,7 @@ namespace AlvaRix.Tests
     {
         private static readonly XmlHelper xml = new XmlHelper();
 
-        private static void InProgramFolder(CrossAppDomainDelegate check)
+        internal static void InProgramFolder(CrossAppDomainDelegate check)
         {
             var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar };
             AppDomain domain = AppDomain.CreateDomain("AlvaRix", null, setup);

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using AlvaRix.TouchSliderSample.Common;
 using AlvaRix.TouchSliderSample.Model;
@@ -15,7 +13,8 @@ namespace AlvaRix.Tests
     /// SliderXmlHelper (loads without WPF) on the slider data AlvaRix ships, as the slider
     /// window's chip and package selection reads it: the SliderKey chips of the embedded chip list
     /// and slider/&lt;chip&gt;.xml in TouchConfig.dll, found as BaseDirectory + "TouchConfig.dll"
-    /// (so in a domain whose base ends with a separator, as a program's does).
+    /// (so in ChipDataTests.InProgramFolder's domain, whose base ends with a separator, as a
+    /// program's does).
     /// </summary>
     public class SliderTests
     {
@@ -23,16 +22,7 @@ namespace AlvaRix.Tests
         [Fact]
         public void SliderChipAndPackage_FillTheChoices()
         {
-            string appBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            AppDomain domain = AppDomain.CreateDomain("Slider", null, appBase, "", false);
-            try
-            {
-                domain.DoCallBack(SelectChipAndPackage);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            ChipDataTests.InProgramFolder(SelectChipAndPackage);
         }
 
         private static void SelectChipAndPackage()

@@ -21,7 +21,7 @@ namespace AlvaRix
         /// <summary>
         /// 自动更新的Xml地址
         /// </summary>
-        private const string updateUri = "http://alvarix.updates.example/Update/Update.xml";
+        private const string updateUri = "https://alvarix.updates.example/Update/Update.xml";
 
         public HomeWindow()
         {

@@ -31,7 +31,7 @@ namespace AlvaRix.ViewModel
         private string new_uart_srt_file;
         private string new_touch_demo_file;
         private string new_prj_file;
-        private const string updateUri = "http://updates.example/Update/Update.xml";
+        private const string updateUri = "https://updates.example/Update/Update.xml";
         public static string IDE_Path;
         #endregion
         #region Private Data Field

@@ -35,7 +35,7 @@ namespace AlvaRix.Model
 
         [Required(ErrorMessage = "邮箱名不能为空")]
         [StringLength(100, MinimumLength = 2, ErrorMessage = "最小长度为2")]
-        [RegularExpression(@"^[A-Za-z0-9\u4e00-\u9fa5]+@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$",
+        [RegularExpression(@"^[A-Za-z0-9\u4e00-\u9fa5._+-]+@[a-zA-Z0-9_-]+(\.[a-zA-Z0-9_-]+)+$",
         ErrorMessage = "请填写正确的邮箱地址！")
         ]
         public string Email

@@ -99,7 +99,7 @@ namespace AlvaRix.ViewModel
                 if (!ArgumentList.GeneralModel)
                 {
                     sb.Append("//-----------------------------------" + Environment.NewLine);
-                    sb.Append("\\******When the main program is in power-saving mode, the program will sleep. The following wake channels need to be set******/" +
+                    sb.Append("/******When the main program is in power-saving mode, the program will sleep. The following wake channels need to be set******/" +
                               Environment.NewLine);
 
                     sb.Append("	//T_KEY wakes up the channel enable setting" + Environment.NewLine);

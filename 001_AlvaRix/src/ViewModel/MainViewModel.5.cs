@@ -70,7 +70,7 @@ namespace AlvaRix.ViewModel
                 if (!ArgumentList.GeneralModel) //非通用模式
                 {
                     stringbuilder.Append("//-----------------------------------\r\n");
-                    stringbuilder.Append("\\******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/\r\n");
+                    stringbuilder.Append("/******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/\r\n");
                     stringbuilder.Append("\t//T_Key唤醒通道使能设置\r\n");
                     stringbuilder.Append("Touch_Wakeup_Channel_Selection:\r\n");
                     //T通道唤醒设置

@@ -75,7 +75,7 @@ namespace AlvaRix.ViewModel
                 if (!ArgumentList.GeneralModel)
                 {
                     str.Append("//-----------------------------------\r\n");
-                    str.Append("\\******When the main program is in power-saving mode, the program will sleep. The following wake channels need to be set******/\r\n");
+                    str.Append("/******When the main program is in power-saving mode, the program will sleep. The following wake channels need to be set******/\r\n");
 
                     str.Append("\t//T_KEY wakes up the channel enable setting\r\n");
                     str.Append("Touch_Wakeup_Channel_Selection:\r\n");

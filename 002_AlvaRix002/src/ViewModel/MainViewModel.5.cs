@@ -76,7 +76,7 @@ namespace AlvaRix_002.ViewModel
                 if (ArgumentList.ModelList.IndexOf(ArgumentList.SetWorkModel) == 1)  //选择省电模式
                 {
                     sb.Append("//-----------------------------------" + "\r\n");
-                    sb.Append(@"\******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/" + "\r\n");
+                    sb.Append(@"/******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/" + "\r\n");
                     sb.Append("\t" + "//T_Key唤醒通道使能设置" + "\r\n");
                     sb.Append("Touch_Wakeup_Channel_Selection:" + "\r\n");
                     if (tk_Items.Count > 0)

@@ -66,7 +66,7 @@ namespace AlvaRix.ViewModel
                 if (!ArgumentList.GeneralModel)
                 {
                     sb.Append("//-----------------------------------\r\n");
-                    sb.Append("\\******When the main program is in power-saving mode, the program will sleep. The following wake channels need to be set******/\r\n");
+                    sb.Append("/******When the main program is in power-saving mode, the program will sleep. The following wake channels need to be set******/\r\n");
                     sb.Append("\t//T_Key wakes up the channel enable setting\r\n");
                     sb.Append("Touch_Wakeup_Channel_Selection:\r\n");
 

@@ -399,7 +399,7 @@ namespace AlvaRix.ViewModel
                             MessageBox.Show("The difficulty of environment value reduction cannot be empty!", "Message:", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                             return;
                         }
-                        else if (Convert.ToInt32(ArgumentList.SetEnvDwFixCnt) < 0 || Convert.ToInt32(ArgumentList.SetEnvDwFixCnt) > 10000)
+                        else if (Convert.ToInt32(ArgumentList.SetEnvFixCnt) < 1 || Convert.ToInt32(ArgumentList.SetEnvFixCnt) > 255)
                         {
                             if (App.SetZh_cn)
                             {
@@ -634,16 +634,13 @@ namespace AlvaRix.ViewModel
                     }
                     else if (Convert.ToInt32(ArgumentList.SetIfcCap) < 0 || Convert.ToInt32(ArgumentList.SetIfcCap) > 15)
                     {
-                        if (Convert.ToInt32(ArgumentList.SetIfcCap) < 10)
+                        if (App.SetZh_cn)
                         {
-                            if (App.SetZh_cn)
-                            {
-                                MessageBox.Show("参考电容系数的值不在范围内，范围：0~15", "提示：", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                                return;
-                            }
-                            MessageBox.Show("The jitter threshold of the reference channel out of range,range: 20~60!", "Message:", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                            MessageBox.Show("参考电容系数的值不在范围内，范围：0~15", "提示：", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                             return;
                         }
+                        MessageBox.Show("The jitter threshold of the reference channel out of range,range: 20~60!", "Message:", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                        return;
                     }
                 }
                 // IFC mode index 0 needs a pulse count limit of 1 to 255.
@@ -711,7 +708,7 @@ namespace AlvaRix.ViewModel
                     else if (Regex.IsMatch(ArgumentList.UserDefineCheckSum.ToUpper().Replace("0X", ""), "^[0-9A-Fa-f]+$"))
                     {
                         // 63 is 0x3F, the limit named in the message.
-                        if (Convert.ToInt32(ArgumentList.UserDefineCheckSum.Substring(4, 2), 16) > 63)
+                        if (Convert.ToInt32(ArgumentList.UserDefineCheckSum.ToUpper().Replace("0X", "").PadLeft(6, '0').Substring(2, 2), 16) > 63)
                         {
                             if (App.SetZh_cn)
                             {

@@ -521,10 +521,11 @@ namespace AlvaRix.ViewModel
             if (ArgumentList.SetExtenLongTouchReleaseEnable)
             {
                 // The lookup supplies two values, speed first and then sensitivity. After loading
-                // them, the env fix fields are re-synced to the current SetEnvFix state.
+                // them, env fix is turned off and its fields are blanked.
                 List<string> result = xmlHelper.GetExtenLongTouchReleaseArgument(SetChip, SetPack);
                 ArgumentList.SetExtenLongTouchFixSpeed = result[0];
                 ArgumentList.SetExtenLongTouchFixSensi = result[1];
+                ArgumentList.SetEnvFix = false;
                 EnableEnvFixFunction(null);
             }
             else

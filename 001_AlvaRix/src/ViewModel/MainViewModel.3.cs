@@ -85,7 +85,7 @@ namespace AlvaRix.ViewModel
                     /***唤醒设置***/
                     temp.Append(@"//-----------------------------------");
                     temp.Append("\r\n");
-                    temp.Append(@"\******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/");
+                    temp.Append(@"/******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/");
 					temp.Append("\r\n");
 
 					temp.Append("\t" + @"//T_Key唤醒通道使能设置");

@@ -64,7 +64,7 @@ namespace AlvaRix.ViewModel
                 if (!ArgumentList.GeneralModel)
                 {
                     sw.Append("//-----------------------------------\r\n");
-                    sw.Append("\\******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/\r\n");
+                    sw.Append("/******当主程序用省电模式时,程序会睡眠,需设置以下唤醒通道******/\r\n");
                     sw.Append("\t//T_Key唤醒通道使能设置\r\n");
                     sw.Append("Touch_Wakeup_Channel_Selection:\r\n");
 

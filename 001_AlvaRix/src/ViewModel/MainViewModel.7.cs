@@ -532,7 +532,7 @@ namespace AlvaRix.ViewModel
                 // extern.h is written for every chip, regardless of which branch was taken above.
                 Create_extern_h_file_En(new_extern_h_file);
                 //创建PT_Lib.h文件
-                if (SetChip == "PMS163" || SetChip == "PFC460" || SetChip == "MGU100" || SetChip == "PMS164" || SetChip == "PMS161" || SetChip == "PFC161" || SetChip == "YFC1614")
+                if (SetChip == "PMS163" || SetChip == "PGC464" || SetChip == "PFC460" || SetChip == "MGU100" || SetChip == "PMS164" || SetChip == "PMS161" || SetChip == "PFC161" || SetChip == "YFC1614")
                 {
                     Create_lib_h_file_En(new_lib_h_file);
                 }

@@ -113,9 +113,8 @@ namespace AlvaRix.ViewModel
                 new_extern_h_file = ProjectPath + "\\" + ProjectName + "\\Head\\extern.h";
                 Create_extern_h_file(new_extern_h_file);
 
-                // PGC464 is given a library path above but is not in this list, so no library
-                // header is written for it; PMS160 and PMS160B each need their own header writer.
-                if (SetChip == "PMS163" || SetChip == "PFC460" || SetChip == "MGU100" || SetChip == "PMS164" || SetChip == "PMS161"||SetChip == "PFC161" || SetChip == "YFC1614")
+                // PMS160 and PMS160B each need their own header writer.
+                if (SetChip == "PMS163" || SetChip == "PGC464" || SetChip == "PFC460" || SetChip == "MGU100" || SetChip == "PMS164" || SetChip == "PMS161"||SetChip == "PFC161" || SetChip == "YFC1614")
                 {
                     Create_lib_h_file(new_lib_h_file);
                 }

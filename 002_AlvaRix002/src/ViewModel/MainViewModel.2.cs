@@ -125,9 +125,10 @@ namespace AlvaRix_002.ViewModel
             }
             else
             {
-                // Convert.ToInt32 throws on non-numeric text. The accepted range is 0 to 210, both
+                // Non-numeric text is rejected. The accepted range is 0 to 210, both
                 // ends included.
-                if (Convert.ToInt32(ArgumentList.SetSen) < 0 || Convert.ToInt32(ArgumentList.SetSen) > 210)
+                int sen;
+                if (!int.TryParse(ArgumentList.SetSen, out sen) || sen < 0 || sen > 210)
                 {
                     MessageBox.Show("灵敏度的值不在有效范围内！", "提示：", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     return;

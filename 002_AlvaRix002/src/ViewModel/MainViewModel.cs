@@ -558,8 +558,8 @@ namespace AlvaRix_002.ViewModel
                 return;
             }
             // Index 1 of ModelList is the work mode that needs a sleep scan interval. The allowed
-            // range is 50 to 500, both ends included. Convert.ToInt32 throws on text that is not
-            // numeric, and nothing here catches that.
+            // range is 50 to 500, both ends included. Text that is not numeric is reported as out
+            // of range.
             if (ArgumentList.ModelList.IndexOf(ArgumentList.SetWorkModel) == 1)
             {
                 if (string.IsNullOrEmpty(ArgumentList.SetInterval))
@@ -567,7 +567,8 @@ namespace AlvaRix_002.ViewModel
                     MessageBox.Show("睡眠扫描间隔不能为空！", "提示：", MessageBoxButton.OK, MessageBoxImage.Error);
                     return;
                 }
-                if ((Convert.ToInt32(ArgumentList.SetInterval) < 50) || (Convert.ToInt32(ArgumentList.SetInterval) > 500))
+                int interval;
+                if (!int.TryParse(ArgumentList.SetInterval, out interval) || (interval < 50) || (interval > 500))
                 {
                     MessageBox.Show("睡眠扫描间隔的值不在范围内，范围：50~500！", "提示：", MessageBoxButton.OK, MessageBoxImage.Error);
                     return;
@@ -589,7 +590,8 @@ namespace AlvaRix_002.ViewModel
                     return;
                 }
                 // Slider sensitivity must be from 0 to 210, inclusive.
-                if ((Convert.ToInt32(ArgumentList.SetSliderSen) < 0) || (Convert.ToInt32(ArgumentList.SetSliderSen) > 210))
+                int sliderSen;
+                if (!int.TryParse(ArgumentList.SetSliderSen, out sliderSen) || (sliderSen < 0) || (sliderSen > 210))
                 {
                     MessageBox.Show("滑条模块灵敏度的值不在有效范围内，范围：0~210！", "提示：", MessageBoxButton.OK, MessageBoxImage.Error);
                     return;
@@ -643,7 +645,7 @@ namespace AlvaRix_002.ViewModel
             }
             // The release margin is only checked for empty here. Its 0 to 20 range is checked
             // further down, after the mode checks, so an empty value never reaches
-            // Convert.ToInt32.
+            // the range check.
             if (string.IsNullOrEmpty(ArgumentList.SetReleaseMargin))
             {
                 MessageBox.Show("TK释放裕量不能为空！", "提示：", MessageBoxButton.OK, MessageBoxImage.Error);
@@ -684,14 +686,16 @@ namespace AlvaRix_002.ViewModel
                 MessageBox.Show("在省电模式下使用T-Watch时，只能选择低电平唤醒！", "提示：", MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
-            if ((Convert.ToInt32(ArgumentList.SetReleaseMargin) < 0) || (Convert.ToInt32(ArgumentList.SetReleaseMargin) > 20))
+            int releaseMargin;
+            if (!int.TryParse(ArgumentList.SetReleaseMargin, out releaseMargin) || (releaseMargin < 0) || (releaseMargin > 20))
             {
                 MessageBox.Show("TK释放裕量的值不在范围内，范围：0~20！", "提示：", MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
             if (ArgumentList.EnableList.IndexOf(ArgumentList.SetEnvFix) == 0)
             {
-                if ((Convert.ToInt32(ArgumentList.SetEnvDwFixCnt) < 0) || (Convert.ToInt32(ArgumentList.SetEnvDwFixCnt) > 10000))
+                int envDwFixCnt;
+                if (!int.TryParse(ArgumentList.SetEnvDwFixCnt, out envDwFixCnt) || (envDwFixCnt < 0) || (envDwFixCnt > 10000))
                 {
                     MessageBox.Show("环境值下调难度的值不在范围内，范围：0~10000！", "提示：", MessageBoxButton.OK, MessageBoxImage.Error);
                     return;
@@ -759,7 +763,10 @@ namespace AlvaRix_002.ViewModel
             // as a chip change.
             ArgumentList = xmlHelper.GetArgumentList(SetChip, SetPack);
             tk_Items.Clear();
-            ArgumentList.SetPin = ArgumentList.PinList[0];
+            if (ArgumentList.PinList.Count > 0)
+            {
+                ArgumentList.SetPin = ArgumentList.PinList[0];
+            }
             SetApplication = "自定义";
         }
         #endregion

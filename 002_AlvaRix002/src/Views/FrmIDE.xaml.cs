@@ -42,7 +42,8 @@ namespace AlvaRix_002.Views
 					bool flag2 = files.Length != 0;
 					if (flag2)
 					{
-						string text = directories[i].Remove(0, this.ide_path.Length + 1).Substring(0, 4);
+						string text = directories[i].Remove(0, this.ide_path.Length + 1);
+						text = text.Substring(0, Math.Min(4, text.Length));
 						double num = 0.9;
 						bool flag3 = double.TryParse(text, out num) && Convert.ToDouble(text) >= 0.9;
 						if (flag3)

@@ -37,8 +37,13 @@ namespace Smart_Touch_2023_H1
                     {
                         // This strips the root path and separator, then keeps four characters. For
                         // example, "C:\SYLEDEX_Tool\0.95b" gives "0.95". A folder name shorter
-                        // than four characters makes Substring throw.
-                        string strFileName = sDirectory[i].Remove(0, strToolPath.Length + 1).Substring(0, 4);
+                        // than four characters is skipped.
+                        string strDirName = sDirectory[i].Remove(0, strToolPath.Length + 1);
+                        if (strDirName.Length < 4)
+                        {
+                            continue;
+                        }
+                        string strFileName = strDirName.Substring(0, 4);
                         double dVer;
                         if (double.TryParse(strFileName, out dVer))
                         {

@@ -45,6 +45,11 @@ namespace Smart_Touch_2023_H1
         }
 
 #if SECOND_COPY // 005 holds the built copy of these members
+        /// <summary>
+        /// Guards Receive_Data, RxDat_List and ReadOK between the serial thread and the UI thread.
+        /// </summary>
+        private readonly object rxLock = new object();
+
         #region 方法
         #region TimerNew
         private void TimerNew_Tick(object sender, EventArgs e)
@@ -543,13 +548,16 @@ namespace Smart_Touch_2023_H1
         {
             // DataReceived is raised on a secondary thread, not the UI thread. This drains every
             // waiting byte into Receive_Data and parses it there, touching no controls.
-            while (this.SerialPort1.BytesToRead > 0)
+            lock (this.rxLock)
             {
-                int readData = this.SerialPort1.ReadByte();
-                this.Receive_Data.Add((byte)readData);
-            }
+                while (this.SerialPort1.BytesToRead > 0)
+                {
+                    int readData = this.SerialPort1.ReadByte();
+                    this.Receive_Data.Add((byte)readData);
+                }
 
-            this.HandleReceiveData();
+                this.HandleReceiveData();
+            }
         }
         #endregion
 
@@ -695,8 +703,12 @@ namespace Smart_Touch_2023_H1
                 this.DeviceConnected = false;
                 this.Lab_State.BackColor = Color.LightGreen;
                 this.Lab_State.ForeColor = Color.White;
-                this.ReadOK = false;
-                this.RxDat_List.Clear();
+                lock (this.rxLock)
+                {
+                    this.ReadOK = false;
+                    this.RxDat_List.Clear();
+                }
+
                 this.OverTime10ms = 0;
 
                 // The connect request is the two bytes 0xAA 0xA1.
@@ -859,9 +871,13 @@ namespace Smart_Touch_2023_H1
                 // Counters, buffers and the parser are cleared so the run starts at its first step
                 // with no bytes left from before.
                 this.Test_Icnt = 0;
-                this.Receive_Data.Clear();
-                this.RxDat_List.Clear();
-                this.ReadOK = false;
+                lock (this.rxLock)
+                {
+                    this.Receive_Data.Clear();
+                    this.RxDat_List.Clear();
+                    this.ReadOK = false;
+                }
+
                 this.ParaDisable();
 
                 this.Timer_Test.Interval = 1;
@@ -897,9 +913,12 @@ namespace Smart_Touch_2023_H1
 
                 this.ParaEnable();
                 this.Timer_Test.Enabled = false;
-                this.Receive_Data.Clear();
-                this.RxDat_List.Clear();
-                this.ReadOK = false;
+                lock (this.rxLock)
+                {
+                    this.Receive_Data.Clear();
+                    this.RxDat_List.Clear();
+                    this.ReadOK = false;
+                }
                 // testStep returns to 0 so the next start begins at the first step.
                 this.testStep = 0;
             }

@@ -60,7 +60,7 @@ namespace Smart_Touch_2023_H1
                     string name = System.IO.Path.GetFileName(file);
                     string dest = System.IO.Path.Combine(destFolder, name);
 
-                    System.IO.File.Copy(file, dest);
+                    System.IO.File.Copy(file, dest, true);
                 }
                 //得到原文件根目录下的所有文件夹
                 string[] folders = System.IO.Directory.GetDirectories(sourceFolder);

@@ -75,7 +75,7 @@ namespace Smart_Touch_2023_H1
                 }
                 string[] strArray = list[0].Split(new char[] { '=', '>' }, StringSplitOptions.RemoveEmptyEntries);
                 // Spaces were already removed, so indented "//" lines are skipped too.
-                if (strArray[0].Substring(0, 2).Equals("//"))
+                if (strArray[0].StartsWith("//", StringComparison.Ordinal))
                 {
                     continue;
                 }
@@ -204,10 +204,11 @@ namespace Smart_Touch_2023_H1
         {
             // FileMode.Create truncates an existing file. The header is read as GB2312 but written
             // here as UTF-8 with a byte-order mark.
-            FileStream fstream = new FileStream(strPath, FileMode.Create, FileAccess.Write);
-            StreamWriter sw = new StreamWriter(fstream, System.Text.Encoding.UTF8);
+            FileStream fstream = null;
             try
             {
+                fstream = new FileStream(strPath, FileMode.Create, FileAccess.Write);
+                StreamWriter sw = new StreamWriter(fstream, System.Text.Encoding.UTF8);
                 sw.Write(strValue);
                 sw.Flush();
                 sw.Close();
@@ -219,8 +220,28 @@ namespace Smart_Touch_2023_H1
             }
             finally
             {
-                fstream.Close();
+                if (fstream != null)
+                {
+                    fstream.Close();
+                }
             }
+        }
+        // True when name occurs in line and is not directly followed by a digit.
+        private static bool ContainsName(string line, string name)
+        {
+            string lower = line.ToLower();
+            string key = name.ToLower();
+            int idx = lower.IndexOf(key);
+            while (idx >= 0)
+            {
+                int end = idx + key.Length;
+                if (end >= lower.Length || !char.IsDigit(lower[end]))
+                {
+                    return true;
+                }
+                idx = lower.IndexOf(key, idx + 1);
+            }
+            return false;
         }
         //保存head档案--2023/9/14
         private void BT_SaveHead_Click(object sender, EventArgs e)
@@ -253,7 +274,7 @@ namespace Smart_Touch_2023_H1
             }
             // The file is re-read from disk so that the backup and the edits start from its
             // current content.
-            HeadFile = Read.ReadFileOutList(HeadFilePath, "GB2312");
+            HeadFile = Read.ReadFileOutList(lab_Path.Text, "GB2312");
             //备份档案，档名加入时间
             string strRead = null;
             // Each line is followed by a newline, including the last one.
@@ -279,7 +300,7 @@ namespace Smart_Touch_2023_H1
                 // This is a reverse lookup from IO name to TKtoIO key. If no key maps to the IO,
                 // Key is null and the pattern becomes "const_en_ch_", which matches every such
                 // line.
-                if (HeadFile[i].ToLower().Contains(("Const_EN_CH_" + TKtoIO.FirstOrDefault(q => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key).ToLower()) && HeadFile[i].ToLower().Contains("=>".ToLower()))
+                if (ContainsName(HeadFile[i], "Const_EN_CH_" + TKtoIO.FirstOrDefault(q => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key) && HeadFile[i].ToLower().Contains("=>".ToLower()))
                 {
                     // Splitting on '>' and ';' drops both characters, so the value is put back
                     // with them. "Const_EN_CH_T_Key3\t=>\t0;//x" splits into
@@ -292,7 +313,7 @@ namespace Smart_Touch_2023_H1
                     foreach (string item in strTemp) { HeadFile[i] += item; }
                     flag |= 1;
                 }
-                if (HeadFile[i].ToLower().Contains(("Const_SEN_" + TKtoIO.FirstOrDefault(q => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key).ToLower()) && HeadFile[i].ToLower().Contains("=>".ToLower()))
+                if (ContainsName(HeadFile[i], "Const_SEN_" + TKtoIO.FirstOrDefault(q => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key) && HeadFile[i].ToLower().Contains("=>".ToLower()))
                 {
                     string[] strTemp = HeadFile[i].Split(new char[] { '>', ';' }, StringSplitOptions.RemoveEmptyEntries);
                     string[] strTemp1 = OK_Parameter[OK_Parameter.Count - 8 + 7].Split(new char[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries);

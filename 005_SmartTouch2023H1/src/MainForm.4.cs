@@ -234,7 +234,7 @@ namespace Smart_Touch_2023_H1
 						//  第二步：将【 当前的接口芯片的HEAD文件】修改为Head文本
 
 						//按字节读取并转换为文本,替换Head期间相应参数=>后的值（仅在第一有效数字后内容）
-						List<string> strHead= Read.ReadFileOutList(HeadFilePath, "GB2312");
+						List<string> strHead= Read.ReadFileOutList(lab_Path.Text, "GB2312");
 						StringBuilder sb = new StringBuilder();// 先读取所有的行到字符串中
 						foreach (var line in strHead)
 						{
@@ -831,7 +831,7 @@ namespace Smart_Touch_2023_H1
 					continue;
 				}
 				string[] PARAME = value[0].Split(new char[] { '=', '>' }, StringSplitOptions.RemoveEmptyEntries);
-				if (PARAME[0].Substring(0, 2) == "//")
+				if (PARAME[0].StartsWith("//", StringComparison.Ordinal))
 				{
 					continue;
 				}
@@ -948,10 +948,11 @@ namespace Smart_Touch_2023_H1
 
 		private bool WriteFile(string strPath, string strValue) //写文本入TXT文件
 		{
-			FileStream Fp = new FileStream(strPath, FileMode.Create, FileAccess.Write);//创建文件流
-			StreamWriter Sw = new StreamWriter(Fp, Encoding.UTF8);//创建写入流
+			FileStream Fp = null;
 			try
 			{
+				Fp = new FileStream(strPath, FileMode.Create, FileAccess.Write);//创建文件流
+				StreamWriter Sw = new StreamWriter(Fp, Encoding.UTF8);//创建写入流
 				Sw.Write(strValue);
 				Sw.Flush();
 				Sw.Close();
@@ -963,7 +964,10 @@ namespace Smart_Touch_2023_H1
 			}
 			finally
 			{
-				Fp.Close();
+				if (Fp != null)
+				{
+					Fp.Close();
+				}
 			}
 		}
 	}

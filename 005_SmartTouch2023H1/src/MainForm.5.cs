@@ -47,7 +47,7 @@ namespace Smart_Touch_2023_H1
                 {
                     // Reloads the header from disk as GB2312, so the backup and the edits both
                     // start from the file's current text.
-                    this.HeadFile = Read.ReadFileOutList(this.HeadFilePath, "GB2312");
+                    this.HeadFile = Read.ReadFileOutList(this.lab_Path.Text, "GB2312");
                     string Str = null;
                     // Drops the last two characters, expecting the path to end in ".h", then adds
                     // day, hour and minute without padding. For example, "D:\a\chip.h" at 14:30 on

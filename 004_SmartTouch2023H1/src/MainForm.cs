@@ -721,6 +721,19 @@ namespace Smart_Touch_2023_H1
                                                     }
                                                 }
                                             }
+                                            if (paraDat.data.Count == 0)
+                                            {
+                                                var first = temp.First();
+                                                iSenS = ((float)first.Value[6] / (float)first.Value[5]);
+                                                iMaxMinS = (float)first.Value[0] / (float)first.Value[5];
+                                                iSenMaxMinS = (float)first.Value[1] / (float)first.Value[6];
+                                                paraDat.key = first.Key;
+                                                paraDat.data = first.Value;
+                                                paraDat.fdata.Clear();
+                                                paraDat.fdata.Add((float)Math.Round(iSenS, 2));
+                                                paraDat.fdata.Add((float)Math.Round(iMaxMinS, 2));
+                                                paraDat.fdata.Add((float)Math.Round(iSenMaxMinS, 2));
+                                            }
                                             string[] strtemp2 = paraDat.key.Split(';');
                                             comboBox_TCH.Text = strtemp2[0];
                                             comboBox_SetLDO.Text = strtemp2[1];
@@ -814,7 +827,7 @@ namespace Smart_Touch_2023_H1
                                             {
                                                 if (oldDat2 != comboBox_TFFreq.Text)
                                                 {
-                                                    oldDat = comboBox_TFFreq.Text;
+                                                    oldDat2 = comboBox_TFFreq.Text;
                                                     TxDat_Array[0] = 0xAB; TxDat_Array[1] = 0x45; TxDat_Array[2] = (byte)comboBox_TFFreq.SelectedIndex;
                                                 }
                                             }

@@ -906,6 +906,13 @@ namespace Smart_Touch_2023_H1
                                                     }
                                                 }
                                             }
+                                            // When no set replied within 100 ms, the first set is
+                                            // the one reported as NG.
+                                            if (OneTest.data.Count == 0)
+                                            {
+                                                OneTest.key = TestParaResult.First().Key;
+                                                OneTest.data = TestParaResult.First().Value;
+                                            }
                                             // Key fields are split back into the combo boxes. The
                                             // key ends with ';', so Split returns ten parts, and
                                             // only the first nine are used.

@@ -13,6 +13,8 @@ namespace Smart_Touch_2023_H1
 	public partial class MainForm : Form
 	{
 		
+		private readonly object rxLock = new object();
+
 	/// <summary>
 	/// The timer is stopped while HandleNews runs so a slow call cannot let ticks overlap or queue
 	/// up.
@@ -420,19 +422,22 @@ namespace Smart_Touch_2023_H1
 		}
 
 		/// <summary>
-		/// Raised on a worker thread; bytes are appended to Receive_Data and parsed immediately, so
-		/// Receive_Data and RxDat_List are also touched from UI-thread handlers that clear them.
+		/// Raised on a worker thread; bytes are appended to Receive_Data and parsed immediately under
+		/// rxLock, which the UI-thread handlers that clear Receive_Data and RxDat_List also take.
 		/// </summary>
 		private void SerialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
 		{
-			while (SerialPort1.BytesToRead > 0)         // 如果缓冲区有数据
+			lock (rxLock)
 			{
-				int p = SerialPort1.ReadByte();         // 读取字节数据 
-				Receive_Data.Add((byte)p);              // 强制转换为字节型数据
-			}
+				while (SerialPort1.BytesToRead > 0)         // 如果缓冲区有数据
+				{
+					int p = SerialPort1.ReadByte();         // 读取字节数据 
+					Receive_Data.Add((byte)p);              // 强制转换为字节型数据
+				}
 
-			//handle receive data
-			HandleReceiveData();
+				//handle receive data
+				HandleReceiveData();
+			}
 		}
 
 		private void MainForm_Resize(object sender, EventArgs e)
@@ -557,8 +562,7 @@ namespace Smart_Touch_2023_H1
 
 				Lab_State.BackColor = Color.LightGreen;
 				Lab_State.ForeColor = Color.White;
-				ReadOK = false;
-				RxDat_List.Clear();
+				lock (rxLock) { ReadOK = false; RxDat_List.Clear(); }
 				OverTime10ms = 0;
 				// Connect request is the two bytes 0xAA 0xA1; the reply is collected by the
 				// receive parser and awaited by Timer_Connect, with ReadOK and RxDat_List reset
@@ -717,9 +721,7 @@ namespace Smart_Touch_2023_H1
 				if (Draw_Flag) BT_Draw_Click(sender, e);
 
 				Test_Icnt = 0;
-				Receive_Data.Clear();
-				RxDat_List.Clear();
-				ReadOK = false;
+				lock (rxLock) { Receive_Data.Clear(); RxDat_List.Clear(); ReadOK = false; }
 				ParaDisable();
 				Timer_Test.Interval = 1;
 				Timer_Test.Enabled = true;
@@ -752,9 +754,7 @@ namespace Smart_Touch_2023_H1
 				}
 				ParaEnable();
 				Timer_Test.Enabled = false;
-				Receive_Data.Clear();
-				RxDat_List.Clear();
-				ReadOK = false;
+				lock (rxLock) { Receive_Data.Clear(); RxDat_List.Clear(); ReadOK = false; }
 				// Clearing buffers and testStep lets the next start begin from the first step.
 				testStep = 0;
 			}

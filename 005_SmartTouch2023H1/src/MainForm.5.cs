@@ -70,11 +70,11 @@ namespace Smart_Touch_2023_H1
                     for (int index = 0; index < this.HeadFile.Count; index++)
                     {
                         // The channel name is the TKtoIO key whose value equals the entry at
-                        // offset 0. Matching is by substring, ignores case, and requires "=>" on
-                        // the line. If no key matches, Key is null and the pattern shrinks to
-                        // "const_en_ch_". The loop does not stop at the first hit, so every
-                        // matching line is rewritten.
-                        if (this.HeadFile[index].ToLower().Contains(("Const_EN_CH_" + this.TKtoIO.FirstOrDefault((KeyValuePair<string, string> q) => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key).ToLower()) && this.HeadFile[index].ToLower().Contains("=>".ToLower()))
+                        // offset 0. The trimmed text before "=>" must end with the full name,
+                        // ignoring case, and "=>" must be on the line. If no key matches, Key is
+                        // null and the pattern shrinks to "const_en_ch_". The loop does not stop
+                        // at the first hit, so every matching line is rewritten.
+                        if (this.HeadFile[index].Split(new string[] { "=>" }, StringSplitOptions.None)[0].Trim().ToLower().EndsWith(("Const_EN_CH_" + this.TKtoIO.FirstOrDefault((KeyValuePair<string, string> q) => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key).ToLower()) && this.HeadFile[index].ToLower().Contains("=>".ToLower()))
                         {
                             // Splitting on '>' and ';' drops both characters, so
                             // "Const_EN_CH_TK3\t=>\t0;//x" gives "Const_EN_CH_TK3\t=", "\t0" and
@@ -90,7 +90,7 @@ namespace Smart_Touch_2023_H1
                             }
                             BtFlag |= 0x01;
                         }
-                        if (this.HeadFile[index].ToLower().Contains(("Const_SEN_" + this.TKtoIO.FirstOrDefault((KeyValuePair<string, string> q) => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key).ToLower()) && this.HeadFile[index].ToLower().Contains("=>".ToLower()))
+                        if (this.HeadFile[index].Split(new string[] { "=>" }, StringSplitOptions.None)[0].Trim().ToLower().EndsWith(("Const_SEN_" + this.TKtoIO.FirstOrDefault((KeyValuePair<string, string> q) => q.Value == OK_Parameter[OK_Parameter.Count - 8]).Key).ToLower()) && this.HeadFile[index].ToLower().Contains("=>".ToLower()))
                         {
                             string[] temp = this.HeadFile[index].Split(new char[] { '>', ';' }, StringSplitOptions.RemoveEmptyEntries);
                             string[] OT_Para = OK_Parameter[OK_Parameter.Count - 8 + 7].Split(new char[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries);

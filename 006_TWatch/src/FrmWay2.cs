@@ -200,8 +200,14 @@ namespace T_Watch
 
         private void btn_SetChart_Click(object sender, EventArgs e)
         {
-            Y_MinNum = Convert.ToInt32(tb_Y_MinNum.Text);
-            Y_MaxNum = Convert.ToInt32(tb_Y_MaxNum.Text);
+            int yMin, yMax;
+            if (!int.TryParse(tb_Y_MinNum.Text, out yMin) || !int.TryParse(tb_Y_MaxNum.Text, out yMax))
+            {
+                MessageBox.Show("Invalid setting!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            Y_MinNum = yMin;
+            Y_MaxNum = yMax;
 
             // The maximum must be above the minimum. Equal values would give a zero interval.
             if ((Y_MaxNum - Y_MinNum) <= 0)
@@ -312,6 +318,7 @@ namespace T_Watch
         //日志文件读取
         private void LoadLog(string filePath)
         {
+            FirstInLog = true;
             //清空Queue数据
             for (int i = 0; i < 24; i++)
             {
@@ -818,6 +825,8 @@ namespace T_Watch
                         tChart.Series[i * 2 + 1].Points.Clear();
                     }
                 }
+                tChart.ChartAreas[0].AxisX.Minimum = X_MinNum;
+                tChart.ChartAreas[0].AxisX.Maximum = X_MaxNum;
                 // This selection raises cb_Series_SelectedIndexChanged before the queues are
                 // emptied below.
                 if (reCord.Count > 1)
@@ -980,7 +989,8 @@ namespace T_Watch
                         tChart.Series[i * 2 + 1].Points.Clear();
                     }
                 }
-
+                tChart.ChartAreas[0].AxisX.Minimum = X_MinNum;
+                tChart.ChartAreas[0].AxisX.Maximum = X_MaxNum;
 
                 if (reCord.Count > 1)
                 {

@@ -71,7 +71,7 @@ namespace T_Watch
                         // the checksum.
                         for (int i = 8; i < len; i++)
                             checksum += buffer[i];
-                        if (checksum != buffer[6] || (0xff - checksum) != buffer[7])
+                        if (checksum != buffer[6] || (0xff - checksum) != buffer[7] || Convert.ToString(buffer[3] << 16 | buffer[4] << 8 | buffer[5], 2).Count(c => c == '1') > buffer[2])
                         {
                             // A packet that fails is dropped by its claimed length rather than by
                             // one byte. The search resumes at the byte right after it.

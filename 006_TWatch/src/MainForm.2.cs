@@ -577,10 +577,9 @@ namespace T_Watch
                         // redrawn every few packets.
                         if (tag1_state == true)
                         {
-                            // A slot is updated only when its sign entry is nonzero. The selected
-                            // text must name a channel present in this packet; otherwise IndexOf
-                            // returns -1 and the list indexers throw.
-                            if ((int)sign[0] != 0)
+                            // A slot is updated only when its sign entry is nonzero and its selected
+                            // text names a channel present in this packet.
+                            if ((int)sign[0] != 0 && reCord.IndexOf(cbo_Tag0.Text) >= 0)
                             {
                                 int index0 = reCord.IndexOf(cbo_Tag0.Text);
                                 tb_Rea0.Text = m_Rea[index0].ToString();
@@ -628,7 +627,7 @@ namespace T_Watch
                             }
                             // Slots 1 to 11 follow the same rules as slot 0, each with its own
                             // selector and controls.
-                            if ((int)sign[1] != 0)
+                            if ((int)sign[1] != 0 && reCord.IndexOf(cbo_Tag1.Text) >= 0)
                             {
                                 int index1 = reCord.IndexOf(cbo_Tag1.Text);
                                 tb_Rea1.Text = m_Rea[index1].ToString();
@@ -655,7 +654,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth1.Height - (m_Sen[index1] / 3), this.pb_Depth1.Width, this.pb_Depth1.Height - (m_Sen[index1] / 3));
                                 }
                             }
-                            if ((int)sign[2] != 0)
+                            if ((int)sign[2] != 0 && reCord.IndexOf(cbo_Tag2.Text) >= 0)
                             {
                                 int index2 = reCord.IndexOf(cbo_Tag2.Text);
                                 tb_Rea2.Text = m_Rea[index2].ToString();
@@ -682,7 +681,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth2.Height - (m_Sen[index2] / 3), this.pb_Depth2.Width, this.pb_Depth2.Height - (m_Sen[index2] / 3));
                                 }
                             }
-                            if ((int)sign[3] != 0)
+                            if ((int)sign[3] != 0 && reCord.IndexOf(cbo_Tag3.Text) >= 0)
                             {
                                 int index3 = reCord.IndexOf(cbo_Tag3.Text);
                                 tb_Rea3.Text = m_Rea[index3].ToString();
@@ -709,7 +708,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth3.Height - (m_Sen[index3] / 3), this.pb_Depth3.Width, this.pb_Depth3.Height - (m_Sen[index3] / 3));
                                 }
                             }
-                            if ((int)sign[4] != 0)
+                            if ((int)sign[4] != 0 && reCord.IndexOf(cbo_Tag4.Text) >= 0)
                             {
                                 int index4 = reCord.IndexOf(cbo_Tag4.Text);
                                 tb_Rea4.Text = m_Rea[index4].ToString();
@@ -736,7 +735,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth4.Height - (m_Sen[index4] / 3), this.pb_Depth4.Width, this.pb_Depth4.Height - (m_Sen[index4] / 3));
                                 }
                             }
-                            if ((int)sign[5] != 0)
+                            if ((int)sign[5] != 0 && reCord.IndexOf(cbo_Tag5.Text) >= 0)
                             {
                                 int index5 = reCord.IndexOf(cbo_Tag5.Text);
                                 tb_Rea5.Text = m_Rea[index5].ToString();
@@ -763,7 +762,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth5.Height - (m_Sen[index5] / 3), this.pb_Depth5.Width, this.pb_Depth5.Height - (m_Sen[index5] / 3));
                                 }
                             }
-                            if ((int)sign[6] != 0)
+                            if ((int)sign[6] != 0 && reCord.IndexOf(cbo_Tag6.Text) >= 0)
                             {
                                 int index6 = reCord.IndexOf(cbo_Tag6.Text);
                                 tb_Rea6.Text = m_Rea[index6].ToString();
@@ -790,7 +789,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth6.Height - (m_Sen[index6] / 3), this.pb_Depth6.Width, this.pb_Depth6.Height - (m_Sen[index6] / 3));
                                 }
                             }
-                            if ((int)sign[7] != 0)
+                            if ((int)sign[7] != 0 && reCord.IndexOf(cbo_Tag7.Text) >= 0)
                             {
                                 int index7 = reCord.IndexOf(cbo_Tag7.Text);
                                 tb_Rea7.Text = m_Rea[index7].ToString();
@@ -817,7 +816,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth7.Height - (m_Sen[index7] / 3), this.pb_Depth7.Width, this.pb_Depth7.Height - (m_Sen[index7] / 3));
                                 }
                             }
-                            if ((int)sign[8] != 0)
+                            if ((int)sign[8] != 0 && reCord.IndexOf(cbo_Tag8.Text) >= 0)
                             {
                                 int index8 = reCord.IndexOf(cbo_Tag8.Text);
                                 tb_Rea8.Text = m_Rea[index8].ToString();
@@ -844,7 +843,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth8.Height - (m_Sen[index8] / 3), this.pb_Depth8.Width, this.pb_Depth8.Height - (m_Sen[index8] / 3));
                                 }
                             }
-                            if ((int)sign[9] != 0)
+                            if ((int)sign[9] != 0 && reCord.IndexOf(cbo_Tag9.Text) >= 0)
                             {
                                 int index9 = reCord.IndexOf(cbo_Tag9.Text);
                                 tb_Rea9.Text = m_Rea[index9].ToString();
@@ -871,7 +870,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth9.Height - (m_Sen[index9] / 3), this.pb_Depth9.Width, this.pb_Depth9.Height - (m_Sen[index9] / 3));
                                 }
                             }
-                            if ((int)sign[10] != 0)
+                            if ((int)sign[10] != 0 && reCord.IndexOf(cbo_Tag10.Text) >= 0)
                             {
                                 int index10 = reCord.IndexOf(cbo_Tag10.Text);
                                 tb_Rea10.Text = m_Rea[index10].ToString();
@@ -898,7 +897,7 @@ namespace T_Watch
                                     g.DrawLine(red_pen, 0, this.pb_Depth10.Height - (m_Sen[index10] / 3), this.pb_Depth10.Width, this.pb_Depth10.Height - (m_Sen[index10] / 3));
                                 }
                             }
-                            if ((int)sign[11] != 0)
+                            if ((int)sign[11] != 0 && reCord.IndexOf(cbo_Tag11.Text) >= 0)
                             {
                                 int index11 = reCord.IndexOf(cbo_Tag11.Text);
                                 tb_Rea11.Text = m_Rea[index11].ToString();
@@ -930,73 +929,73 @@ namespace T_Watch
                         {
                             // Without tag1_state, only the raw and reference numbers are updated.
                             // Each enabled slot's selection must still be present in this packet.
-                            if ((int)sign[0] != 0)
+                            if ((int)sign[0] != 0 && reCord.IndexOf(cbo_Tag0.Text) >= 0)
                             {
                                 int index0 = reCord.IndexOf(cbo_Tag0.Text);
                                 tb_Rea0.Text = m_Rea[index0].ToString();
                                 tb_Env0.Text = m_Env[index0].ToString();
                             }
-                            if ((int)sign[1] != 0)
+                            if ((int)sign[1] != 0 && reCord.IndexOf(cbo_Tag1.Text) >= 0)
                             {
                                 int index1 = reCord.IndexOf(cbo_Tag1.Text);
                                 tb_Rea1.Text = m_Rea[index1].ToString();
                                 tb_Env1.Text = m_Env[index1].ToString();
                             }
-                            if ((int)sign[2] != 0)
+                            if ((int)sign[2] != 0 && reCord.IndexOf(cbo_Tag2.Text) >= 0)
                             {
                                 int index2 = reCord.IndexOf(cbo_Tag2.Text);
                                 tb_Rea2.Text = m_Rea[index2].ToString();
                                 tb_Env2.Text = m_Env[index2].ToString();
                             }
-                            if ((int)sign[3] != 0)
+                            if ((int)sign[3] != 0 && reCord.IndexOf(cbo_Tag3.Text) >= 0)
                             {
                                 int index3 = reCord.IndexOf(cbo_Tag3.Text);
                                 tb_Rea3.Text = m_Rea[index3].ToString();
                                 tb_Env3.Text = m_Env[index3].ToString();
                             }
-                            if ((int)sign[4] != 0)
+                            if ((int)sign[4] != 0 && reCord.IndexOf(cbo_Tag4.Text) >= 0)
                             {
                                 int index4 = reCord.IndexOf(cbo_Tag4.Text);
                                 tb_Rea4.Text = m_Rea[index4].ToString();
                                 tb_Env4.Text = m_Env[index4].ToString();
                             }
-                            if ((int)sign[5] != 0)
+                            if ((int)sign[5] != 0 && reCord.IndexOf(cbo_Tag5.Text) >= 0)
                             {
                                 int index5 = reCord.IndexOf(cbo_Tag5.Text);
                                 tb_Rea5.Text = m_Rea[index5].ToString();
                                 tb_Env5.Text = m_Env[index5].ToString();
                             }
-                            if ((int)sign[6] != 0)
+                            if ((int)sign[6] != 0 && reCord.IndexOf(cbo_Tag6.Text) >= 0)
                             {
                                 int index6 = reCord.IndexOf(cbo_Tag6.Text);
                                 tb_Rea6.Text = m_Rea[index6].ToString();
                                 tb_Env6.Text = m_Env[index6].ToString();
                             }
-                            if ((int)sign[7] != 0)
+                            if ((int)sign[7] != 0 && reCord.IndexOf(cbo_Tag7.Text) >= 0)
                             {
                                 int index7 = reCord.IndexOf(cbo_Tag7.Text);
                                 tb_Rea7.Text = m_Rea[index7].ToString();
                                 tb_Env7.Text = m_Env[index7].ToString();
                             }
-                            if ((int)sign[8] != 0)
+                            if ((int)sign[8] != 0 && reCord.IndexOf(cbo_Tag8.Text) >= 0)
                             {
                                 int index8 = reCord.IndexOf(cbo_Tag8.Text);
                                 tb_Rea8.Text = m_Rea[index8].ToString();
                                 tb_Env8.Text = m_Env[index8].ToString();
                             }
-                            if ((int)sign[9] != 0)
+                            if ((int)sign[9] != 0 && reCord.IndexOf(cbo_Tag9.Text) >= 0)
                             {
                                 int index9 = reCord.IndexOf(cbo_Tag9.Text);
                                 tb_Rea9.Text = m_Rea[index9].ToString();
                                 tb_Env9.Text = m_Env[index9].ToString();
                             }
-                            if ((int)sign[10] != 0)
+                            if ((int)sign[10] != 0 && reCord.IndexOf(cbo_Tag10.Text) >= 0)
                             {
                                 int index10 = reCord.IndexOf(cbo_Tag10.Text);
                                 tb_Rea10.Text = m_Rea[index10].ToString();
                                 tb_Env10.Text = m_Env[index10].ToString();
                             }
-                            if ((int)sign[11] != 0)
+                            if ((int)sign[11] != 0 && reCord.IndexOf(cbo_Tag11.Text) >= 0)
                             {
                                 int index11 = reCord.IndexOf(cbo_Tag11.Text);
                                 tb_Rea11.Text = m_Rea[index11].ToString();

@@ -656,10 +656,9 @@ namespace T_Watch
                     {
 
                         #region MyRegion
-                        // A zero in sign for a slot means that slot is skipped. When it is
-                        // nonzero, the key named in the slot's combo must be present in this frame
-                        // so IndexOf finds it.
-                        if (sign[0] != 0)
+                        // A slot is skipped when its sign entry is zero or when the key named in
+                        // its combo is not in this frame.
+                        if (sign[0] != 0 && reCord.IndexOf(cbo_Tag0.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index;
@@ -714,7 +713,7 @@ namespace T_Watch
 
                         // This slot repeats the first slot's logic for the key chosen in cbo_Tag1,
                         // with its own text boxes, light and bar.
-                        if (sign[1] != 0)
+                        if (sign[1] != 0 && reCord.IndexOf(cbo_Tag1.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index;
@@ -750,7 +749,7 @@ namespace T_Watch
 
                         // This slot uses the same lookup, light rule and bar scale as the first
                         // slot, applied to cbo_Tag2's key.
-                        if (sign[2] != 0)
+                        if (sign[2] != 0 && reCord.IndexOf(cbo_Tag2.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag2.Text);
@@ -783,7 +782,7 @@ namespace T_Watch
                         }
 
 
-                        if (sign[3] != 0)
+                        if (sign[3] != 0 && reCord.IndexOf(cbo_Tag3.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag3.Text);
@@ -816,7 +815,7 @@ namespace T_Watch
 
 
 
-                        if (sign[4] != 0)
+                        if (sign[4] != 0 && reCord.IndexOf(cbo_Tag4.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag4.Text);
@@ -847,7 +846,7 @@ namespace T_Watch
                             g0.DrawLine(new Pen(Color.Red), 0, pb_Depth4.Height - ((m_Sen[index]) / 3), pb_Depth4.Width, pb_Depth4.Height - ((m_Sen[index]) / 3));
                         }
 
-                        if (sign[5] != 0)
+                        if (sign[5] != 0 && reCord.IndexOf(cbo_Tag5.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag5.Text);
@@ -879,7 +878,7 @@ namespace T_Watch
                         }
 
 
-                        if (sign[6] != 0)
+                        if (sign[6] != 0 && reCord.IndexOf(cbo_Tag6.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag6.Text);
@@ -912,7 +911,7 @@ namespace T_Watch
 
 
 
-                        if (sign[7] != 0)
+                        if (sign[7] != 0 && reCord.IndexOf(cbo_Tag7.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag7.Text);
@@ -945,7 +944,7 @@ namespace T_Watch
                         }
 
 
-                        if (sign[8] != 0)
+                        if (sign[8] != 0 && reCord.IndexOf(cbo_Tag8.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag8.Text);
@@ -976,7 +975,7 @@ namespace T_Watch
                             g0.DrawLine(new Pen(Color.Red), 0, pb_Depth8.Height - ((m_Sen[index]) / 3), pb_Depth8.Width, pb_Depth8.Height - ((m_Sen[index]) / 3));
                         }
 
-                        if (sign[9] != 0)
+                        if (sign[9] != 0 && reCord.IndexOf(cbo_Tag9.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag9.Text);
@@ -1006,7 +1005,7 @@ namespace T_Watch
                             g0.DrawLine(new Pen(Color.Red), 0, pb_Depth9.Height - ((m_Sen[index]) / 3), pb_Depth9.Width, pb_Depth9.Height - ((m_Sen[index]) / 3));
                         }
 
-                        if (sign[10] != 0)
+                        if (sign[10] != 0 && reCord.IndexOf(cbo_Tag10.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag10.Text);
@@ -1037,7 +1036,7 @@ namespace T_Watch
                             g0.DrawLine(new Pen(Color.Red), 0, pb_Depth10.Height - ((m_Sen[index]) / 3), pb_Depth10.Width, pb_Depth10.Height - ((m_Sen[index]) / 3));
                         }
 
-                        if (sign[11] != 0)
+                        if (sign[11] != 0 && reCord.IndexOf(cbo_Tag11.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag11.Text);
@@ -1073,7 +1072,7 @@ namespace T_Watch
                         #region MyRegion
                         // In this mode only the text values are refreshed. The lights and bars
                         // keep whatever they last showed while tag1_state was set.
-                        if (sign[0] != 0)
+                        if (sign[0] != 0 && reCord.IndexOf(cbo_Tag0.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index;
@@ -1085,7 +1084,7 @@ namespace T_Watch
                             tb_Env0.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[1] != 0)
+                        if (sign[1] != 0 && reCord.IndexOf(cbo_Tag1.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index;
@@ -1095,7 +1094,7 @@ namespace T_Watch
                             tb_Env1.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[2] != 0)
+                        if (sign[2] != 0 && reCord.IndexOf(cbo_Tag2.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag2.Text);
@@ -1104,7 +1103,7 @@ namespace T_Watch
                             tb_Env2.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[3] != 0)
+                        if (sign[3] != 0 && reCord.IndexOf(cbo_Tag3.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag3.Text);
@@ -1113,7 +1112,7 @@ namespace T_Watch
                             tb_Env3.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[4] != 0)
+                        if (sign[4] != 0 && reCord.IndexOf(cbo_Tag4.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag4.Text);
@@ -1122,7 +1121,7 @@ namespace T_Watch
                             tb_Env4.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[5] != 0)
+                        if (sign[5] != 0 && reCord.IndexOf(cbo_Tag5.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag5.Text);
@@ -1131,7 +1130,7 @@ namespace T_Watch
                             tb_Env5.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[6] != 0)
+                        if (sign[6] != 0 && reCord.IndexOf(cbo_Tag6.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag6.Text);
@@ -1140,7 +1139,7 @@ namespace T_Watch
                             tb_Env6.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[7] != 0)
+                        if (sign[7] != 0 && reCord.IndexOf(cbo_Tag7.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag7.Text);
@@ -1149,7 +1148,7 @@ namespace T_Watch
                             tb_Env7.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[8] != 0)
+                        if (sign[8] != 0 && reCord.IndexOf(cbo_Tag8.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag8.Text);
@@ -1158,7 +1157,7 @@ namespace T_Watch
                             tb_Env8.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[9] != 0)
+                        if (sign[9] != 0 && reCord.IndexOf(cbo_Tag9.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag9.Text);
@@ -1167,7 +1166,7 @@ namespace T_Watch
                             tb_Env9.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[10] != 0)
+                        if (sign[10] != 0 && reCord.IndexOf(cbo_Tag10.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag10.Text);
@@ -1176,7 +1175,7 @@ namespace T_Watch
                             tb_Env10.Text = m_Env[index].ToString();
                         }
 
-                        if (sign[11] != 0)
+                        if (sign[11] != 0 && reCord.IndexOf(cbo_Tag11.Text) >= 0)
                         {
                             //讀取釘選列表資訊
                             int index = reCord.IndexOf(cbo_Tag11.Text);

@@ -195,6 +195,35 @@ namespace SmartTouch.Tests
 		}
 
 		[Fact]
+		public void SaveHeadChangesOnlyTheTestedKeyOfTheHeadLastLoaded()
+		{
+			string head = Pms164Head();
+			File.AppendAllText(head, "\tConst_EN_CH_T_Key1\t=>\t0;\r\n\tConst_EN_CH_T_Key10\t=>\t0;\r\n\tConst_SEN_T_Key1\t\t=>\t100\r\n\tConst_SEN_T_Key10\t\t=>\t100\r\n", Gb2312);
+			string other = Path.Combine(dir, "other.h");
+			File.WriteAllText(other, File.ReadAllText(head, Gb2312).Replace("=>\t100", "=>\t55"), Gb2312);
+			using (MainForm f = Ui.Start())
+			{
+				using (new Dialogs(head)) f.Handle("BT_LoadHead_Click");
+				using (Dialogs dialogs = new Dialogs(other))
+				{
+					// A head of another chip than the connected one is refused; the loaded head stays the one saved to.
+					typeof(MainForm).GetField("GetChipID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 0x1611);
+					f.Handle("BT_LoadHead_Click");
+					Assert.Equal(head, f.Get<Label>("lab_Path").Text);
+					f.Get<List<string>>("OK_Parameter").AddRange(new[] { "TK1 / PB4", "1", "IHRC/32", "0.2*VCC", "CLK_128", "80", "5", "120(3)" });
+					typeof(MainForm).GetField("Test_OK_Icnt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 1);
+					f.Handle("BT_SaveHead_Click");
+					Assert.Equal("The Head file is saved successfully.", dialogs.Seen.Last());
+				}
+			}
+			string saved = File.ReadAllText(head, Gb2312);
+			Assert.Contains("Const_EN_CH_T_Key1\t=>\t1;", saved);
+			Assert.Contains("Const_EN_CH_T_Key10\t=>\t0;", saved);
+			Assert.Contains("Const_SEN_T_Key1\t\t=>\t120;//\t100", saved);
+			Assert.Contains("Const_SEN_T_Key10\t\t=>\t100", saved);
+		}
+
+		[Fact]
 		public void Pms160BParametersSaveIntoTheHeadAndLoadBack()
 		{
 			string head = Pms160BHead();
@@ -256,6 +285,10 @@ namespace SmartTouch.Tests
 					Assert.True(File.Exists(Path.Combine(dir + @"\TouchBoardTest-All", "TouchBoardTest-ALL.PRJ")));
 					Ui.PumpUntil(() => File.Exists("Tools.log") && File.ReadAllText("Tools.log").Contains("FPPA IDE.exe: "));
 					Assert.Equal(new[] { "cmd.exe: \"C:\\SYLEDEX_Tool\\0.97\\FPPA IDE.exe\" \"" + project + "\"", "FPPA IDE.exe: \"" + project + "\"" }, File.ReadAllLines("Tools.log"));
+					// A second download into the same folder copies over the first.
+					f.Handle("BT_Download_Click");
+					Assert.Equal(2, dialogs.Seen.Count(s => s.StartsWith("The test program has been downloaded")));
+					Assert.Equal(2, dialogs.Seen.Count);
 				}
 			}
 			finally

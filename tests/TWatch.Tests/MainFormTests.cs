@@ -76,7 +76,10 @@ namespace TWatch.Tests
             {
                 byte[] bad = Board.Frame(new[] { 3, 1, 2, 3 });
                 bad[6] ^= 1;
-                board.Send(new byte[] { 0x55, 0xAA, 0x00 }.Concat(bad).Concat(Three.Take(10)).ToArray());
+                // The mask bytes are outside the checksum: a frame naming more channels than its count is dropped too.
+                byte[] overMask = Board.Frame(new[] { 3, 1, 2, 3 });
+                overMask[5] |= 0x03;
+                board.Send(new byte[] { 0x55, 0xAA, 0x00 }.Concat(bad).Concat(overMask).Concat(Three.Take(10)).ToArray());
                 Board.PumpUntil(() => f.Get<System.IO.Ports.SerialPort>("serialPort").BytesToRead == 0 && f.Get<System.Collections.Generic.List<byte>>("buffer").Count == 10);
                 Assert.Equal("0", f.TextOf("lb_PinNum"));
                 board.Send(Three.Skip(10).ToArray());
@@ -96,6 +99,10 @@ namespace TWatch.Tests
                 f.Get<ComboBox>("cbo_Tag0").SelectedItem = "TK9";
                 board.Send(Three);
                 Board.PumpUntil(() => f.TextOf("tb_Rea0") == "4660");
+                // A frame without the slot's channel leaves the slot as it was.
+                board.Send(Board.Frame(new[] { 0, 850, 1000, 100 }, new[] { 1, 999, 1000, 0 }));
+                Board.PumpUntil(() => f.TextOf("tb_Rea1") == "999");
+                Assert.Equal("4660", f.TextOf("tb_Rea0"));
                 f.Press("btn_UpdatePinMsg_Click");
                 Assert.Empty(f.Get<ComboBox>("cbo_Tag0").Items);
                 board.Send(Board.Frame(new[] { 2, 700, 1000, 50 }, new[] { 5, 900, 950, 50 }));

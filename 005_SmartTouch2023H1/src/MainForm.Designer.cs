@@ -1,5 +1,5 @@
-// Declarations of the controls that InitializeComponent (MainForm.6.cs) creates and no other
-// file declares.
+// Declarations of the controls that InitializeComponent (MainForm.InitializeComponent.cs)
+// creates and no other file declares.
 namespace Smart_Touch_2023_H1
 {
 	public partial class MainForm

@@ -655,7 +655,7 @@ namespace Smart_Touch_2023_H1
                                                     // at least threshV (1.1). If its untouched mean is
                                                     // below the best so far, it replaces the candidate
                                                     // and the scan goes on. Otherwise it still replaces
-                                                    // the candidate, and the loop stops at 587. Which
+                                                    // the candidate, and the loop stops at the break below. Which
                                                     // set wins therefore depends on dictionary order.
                                                     if (bestTouchVol >= threshV)
                                                     {
@@ -951,14 +951,14 @@ namespace Smart_Touch_2023_H1
                                             MessageBox.Show("Test End，No suitable touch parameters are found, please adjust the test conditions to test or optimize the test board.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         }
                                         // Finishing stops the test through BT_Test_Click, then
-                                        // returns before 1352, so the timer is not re-enabled from
+                                        // returns before the end of this tick, so the timer is not re-enabled from
                                         // this path.
                                         BT_Test_Click(sender, e);
                                         RxDat_List.Clear();
                                         ReadOK = false;
                                         return;
                                     }
-                                    // The next set is chosen the same way as at 418, loaded into
+                                    // The next set is chosen the same way as i1 above, loaded into
                                     // the combo boxes, and then only the swept register is
                                     // rewritten.
                                     if (TestParaIcnt < TestPara.Count)

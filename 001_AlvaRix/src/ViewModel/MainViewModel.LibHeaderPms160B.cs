@@ -81,7 +81,7 @@ namespace AlvaRix.ViewModel
                             if (TouchPinItemList[j].Wake)
                             {
                                 // Only pins with Wake set become wake-up channels. The line format
-                                // must keep the prefix length the sort at line 115 relies on.
+                                // must keep the prefix length the sort below relies on.
                                 TwakeupTemp.Add("\tConst_Wakeup_CH_T_Key" + TouchPinItemList[j].PinName.Substring(2, 2).Trim() + "\t=>\t1");
 
                             }

@@ -200,7 +200,7 @@ namespace AlvaRix_002.ViewModel
                 + "}\r\n\r\n");
                 // Index 1 of ModelList selects power-saving mode. Only then are Sleep_Condition,
                 // Pre_sleep_set and After_wakeup_set written, and the sleep branch of the main
-                // file calls them. The choice here must agree with the one at 252 and 307.
+                // file calls them. The choice here must agree with Create_touch_demo_file's.
                 if (ArgumentList.ModelList.IndexOf(ArgumentList.SetWorkModel) == 1)
                 {
                     sBcontent.Append("//进入省电模式条件设置\r\n"
@@ -303,7 +303,7 @@ namespace AlvaRix_002.ViewModel
                 + "{\r\n");
                 if (this.SetChip == "PMS164")
                 {
-                    // This package list matches the one at 479 that also configures PA6 for
+                    // This package list matches the one in RegisterCheck that also configures PA6 for
                     // PMS164. Only these packages get the Add_Run option, so change both places
                     // together.
                     if (this.SetPack == "2N06" || this.SetPack == "U06" || this.SetPack == "2N08" || this.SetPack == "EY10B")
@@ -572,7 +572,7 @@ namespace AlvaRix_002.ViewModel
             }
             if (ArgumentList.SetTWatch == true)
             {
-                // When host-link is enabled, the same wake pin is set at 558 and 579 as well. All
+                // When host-link is enabled, the same wake pin is set by the PAPH and PADIER calls below as well. All
                 // three calls take the untrimmed SetWakeTWatchPin.
                 PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetWakeTWatchPin);
             }

@@ -734,8 +734,8 @@ namespace AlvaRix.ViewModel
             //滑条引脚
             if (ArgumentList.SetSlider == true)
             {
-                // Only ranks 1 to 6 are read here, although the slider generator above counts up
-                // to 12 ranks. Each rank string must be at least 3 characters long.
+                // Every enabled rank, 1 to 12 as the slider generator counts them, is read here.
+                // Each rank string must be at least 3 characters long.
                 if (ArgumentList.EnableSliderRank1 == true)
                 {
                     PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank1.Substring(ArgumentList.SetSliderRank1.Length - 3, 3));
@@ -759,6 +759,30 @@ namespace AlvaRix.ViewModel
                 if (ArgumentList.EnableSliderRank6 == true)
                 {
                     PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank6.Substring(ArgumentList.SetSliderRank6.Length - 3, 3));
+                }
+                if (ArgumentList.EnableSliderRank7 == true)
+                {
+                    PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank7.Substring(ArgumentList.SetSliderRank7.Length - 3, 3));
+                }
+                if (ArgumentList.EnableSliderRank8 == true)
+                {
+                    PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank8.Substring(ArgumentList.SetSliderRank8.Length - 3, 3));
+                }
+                if (ArgumentList.EnableSliderRank9 == true)
+                {
+                    PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank9.Substring(ArgumentList.SetSliderRank9.Length - 3, 3));
+                }
+                if (ArgumentList.EnableSliderRank10 == true)
+                {
+                    PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank10.Substring(ArgumentList.SetSliderRank10.Length - 3, 3));
+                }
+                if (ArgumentList.EnableSliderRank11 == true)
+                {
+                    PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank11.Substring(ArgumentList.SetSliderRank11.Length - 3, 3));
+                }
+                if (ArgumentList.EnableSliderRank12 == true)
+                {
+                    PAC_PBC_PCC_PDC_RegSet(ArgumentList.SetSliderRank12.Substring(ArgumentList.SetSliderRank12.Length - 3, 3));
                 }
             }
 

@@ -490,15 +490,17 @@ namespace AlvaRix.TouchSliderSample.ViewModel
                         p.StartInfo.CreateNoWindow = true;
                         //启动程序
                         p.Start();
-                        // WaitForExit blocks the calling thread until the IDE process ends, so the
-                        // window does not respond during the build.
-                        p.WaitForExit();
-                        p.Close();
+                        // The IDE's output and errors are read as they come, so a full pipe never
+                        // stops it, and its exit is awaited off the UI thread, so the window
+                        // keeps responding while the IDE runs.
+                        p.BeginOutputReadLine();
+                        p.BeginErrorReadLine();
+                        System.Threading.Tasks.Task.Run(() => { p.WaitForExit(); p.Close(); });
                     }
                     catch
                     {
                         {
-                            // This inner catch covers only starting and waiting for the IDE.
+                            // This inner catch covers only starting the IDE.
                             // File-generation errors go to the outer handler instead.
                             MessageBox.Show("Error running IDE !", "err：", MessageBoxButton.OK, MessageBoxImage.Error);
                         }

@@ -257,9 +257,9 @@ namespace AlvaRix_002.Views
                             p.StartInfo.Arguments = "\"" + new_prj_file + "\"";
                             p.StartInfo.UseShellExecute = false;
                             p.Start();
-                            // This blocks the UI thread until the IDE process exits.
-                            p.WaitForExit();
-                            p.Close();
+                            // The IDE's exit is awaited off the UI thread, so the window keeps
+                            // responding while the IDE runs.
+                            System.Threading.Tasks.Task.Run(() => { p.WaitForExit(); p.Close(); });
                         }
                         else
                         {
